@@ -495,9 +495,7 @@ namespace RalteNia
             }
         }
         /// <summary>
-        /// The method returns true whenever the query runs, whether or not deletion is allowed. The
-        /// first column that decides deletion is read but not returned, so callers get only the
-        /// message in _Rpse. That message is "Error" on failure.
+        /// True when the first column allows the deletion; _Rpse gets the message, "Error" on failure.
         /// </summary>
         public Boolean VerifSupp(int _IdAdherent, out String _Rpse)
         {
@@ -526,7 +524,7 @@ namespace RalteNia
                 dcm.Connection.Close();
                 drd.Dispose();
                 dcm.Dispose();
-                return true;
+                return Ok;
             }
             catch (Exception Ex)
             {

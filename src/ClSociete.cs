@@ -52,7 +52,7 @@ private SqlDataAdapter DtA
 			_DtA.InsertCommand.Parameters.Add("@IdPersonne", SqlDbType.Int, 4, "IdPersonne");
 			_DtA.InsertCommand.Parameters.Add("@IdCBRetenue", SqlDbType.Int, 4, "IdCBRetenue");
 			_DtA.InsertCommand.Parameters.Add("@IdCBCHQPret", SqlDbType.Int, 4, "IdCBCHQPret");
-			_DtA.InsertCommand.Parameters.Add("@SvrSMTP", SqlDbType.VarChar, 50, "SvrSMTP");
+			_DtA.InsertCommand.Parameters.Add("@SvrSMTP", SqlDbType.VarChar, 50, "SrvSMTP");
 			_DtA.InsertCommand.Parameters.Add("@LoginSMTP", SqlDbType.VarChar, 50, "LoginSMTP");
 			_DtA.InsertCommand.Parameters.Add("@PwdSMTP", SqlDbType.VarChar, 50, "PwdSMTP");
 			_DtA.InsertCommand.Parameters.Add("@PortSMTP", SqlDbType.Int, 4, "PortSMTP");

@@ -669,7 +669,7 @@ namespace RalteNia
 				if (DtVOp.Count > 0)
 				{
 					string MsgErr = "";
-					if (Program.AccesDB.Operation.VerifModif(Convert.ToInt32(((DataRowView)DtGrVOp.CurrentRow.DataBoundItem).Row["IdOpBQ"]), out MsgErr))
+					if (Program.AccesDB.OperationBanque.VerifModif(Convert.ToInt32(((DataRowView)DtGrVOp.CurrentRow.DataBoundItem).Row["IdOpBQ"]), out MsgErr))
 					{
 						// Marks pending changes as unchanged first, so the Update below only sends
 						// the edit made here.
@@ -717,6 +717,14 @@ namespace RalteNia
 
 		private void FrmReleveCpt_Load(object sender, EventArgs e)
 		{
+			// Under Mono the grid drops the columns it generated when its handle is created, after the
+			// constructor's InitDataGrid, and CbBanque, bound before InitData filled its list, selects no
+			// account (IdBanqueRech 0 loads every account's entries): both are bound and set up again
+			// now that the handle exists and the list is filled.
+			DtGrVOp.AutoGenerateColumns = true;
+			DtGrVOp.DataSource = null;
+			CbBanque.DataSource = null;
+			InitDataGrid();
 			// The first load happens here, after the constructor has bound the account list.
 			AffOperation();
 		}

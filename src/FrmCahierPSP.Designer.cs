@@ -25,7 +25,7 @@ namespace RalteNia
                         var newRow = _DtAnnee.NewRow();
                         newRow["Annee"] = i;
                         newRow["DateDeb"] = new DateTime(i, 1, 1);
-                        newRow["DateFin"] = new DateTime(i, 12, 31);
+                        newRow["DateFin"] = new DateTime(i, 12, 31, 23, 59, 59);
                         _DtAnnee.Rows.Add(newRow);
                     }
                     return _DtAnnee;
@@ -398,7 +398,7 @@ namespace RalteNia
                 if (Drw.RowState == System.Data.DataRowState.Detached) DsLocal.InfoEtat.Rows.Add(Drw);
                 else Drw.EndEdit();
 
-                RalteNia.FrmRapport Frapp = new RalteNia.FrmRapport(RalteNia.FrmRapport.TypeRpt.SituationAdherent, DsLocal);
+                RalteNia.FrmRapport Frapp = new RalteNia.FrmRapport(RalteNia.FrmRapport.TypeRpt.CahierPSP, DsLocal);
                 Frapp.ShowDialog();
 
             }
@@ -435,7 +435,7 @@ namespace RalteNia
 
                 this.TxtAvoirTotal.Text = (MntAvoirBrutTotal + MntInteretTotal).ToString("N2");
 
-                this.TxtTotal.Text = (MntAvoirBrutTotal + MntInteretTotal + MntInteret).ToString("N2");
+                this.TxtTotal.Text = (MntAvoirBrutTotal + MntInteretTotal).ToString("N2");
             }
             catch (Exception ex)
             {

@@ -3,16 +3,9 @@ using System.Data;
 using EasiGestionErreur;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using RalteNia.Core;
-using RalteNia.Core.Convertions;
-using RalteNia.Core.Convertions.Ancien;
-using RalteNia.Core.Convertions.DS;
-using RalteNia.Core.Convertions.DS.Differenciel;
 using System.IO;
-using ExcelDataReader;
 using System.Data.SqlTypes;
 using System.Threading.Tasks;
-using RalteNia.Configuration;
 
 namespace RalteNia
 {
@@ -2515,7 +2508,7 @@ namespace RalteNia
                                 TsPbBarFic.Step = 1;
                                 TsPbBarFic.Value = 0;
                                 TsPbBarFic.Minimum = 0;
-                                DataRow[] TBPret = DsAncienFic.Tables["FCAHPRET"].Select("fccnum = '" + DsLocal.Pret.Rows[0]["Numero"].ToString() + "'");
+                                DataRow[] TBPret = DsAncienFic.Tables["FCAHPRET"].Select();
                                 TsPbBarFic.Maximum = TBPret.Length;
                                 foreach (DataRow Dr in TBPret)
                                 {

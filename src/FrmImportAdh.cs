@@ -1,9 +1,5 @@
-using ExcelDataReader;
 using EasiGestionErreur;
-using ImageProcessor.Imaging.Formats;
 using Microsoft.Win32;
-using NPOI.OpenXmlFormats.Dml;
-using NPOI.XSSF.UserModel;
 using System;
 using System.Data;
 using System.Drawing;
@@ -88,7 +84,7 @@ namespace RalteNia
                             // doubled so the filter expression stays valid. Amounts have their
                             // comma replaced by a dot because DataTable expressions only read a
                             // dot as the decimal separator; for example 12,50 becomes 12.50.
-                            DataRow[] TB = DsImport.Operation.Select("Libelle = '" + _Dr["Libelle"].ToString().Replace("'", "''") + "'" +
+                            DataRow[] TB = DsImport.Operation.Select("IdOp_Find Is Null And Libelle = '" + _Dr["Libelle"].ToString().Replace("'", "''") + "'" +
                                 " And DateOp = '" + ((DateTime)_Dr["DateOp"]).ToString("dd/MM/yyyy") + "'" +
                                 " And Debit = " + _Dr["Debit"].ToString().Replace(",", ".") +
                                 " And Credit = " + _Dr["Credit"].ToString().Replace(",", "."));
@@ -116,11 +112,11 @@ namespace RalteNia
                     TsPbBarFic.Maximum = TBOpOld.Length;
                     foreach (DataRow _Dr in TBOpOld)
                     {
-                        // The loose match needs the same debit and credit and only current rows
+                        // The loose match needs the same type, debit and credit and only current rows
                         // not yet linked. The date test below then only asks for the same year and
                         // month, so an operation whose label or day changed between the two bases
                         // can still be paired.
-                        DataRow[] TB = DsLocal.Operation.Select("IdOp_Find Is Null" +
+                        DataRow[] TB = DsLocal.Operation.Select("IdTypeOperation = " + _Dr["IdTypeOperation"] + " And IdOp_Find Is Null" +
                             " And Debit = " + _Dr["Debit"].ToString().Replace(",", ".") +
                             " And Credit = " + _Dr["Credit"].ToString().Replace(",", "."));
                         foreach (PrevSPDS.OperationRow _Dr2 in TB)

@@ -169,7 +169,7 @@ namespace RalteNia
 
 				LblFicEnCours.Text = "Recherche des écritures synchrones 1/2";
 
-				foreach (DataRow _DrAdh in DsLocal.Adherent)
+				foreach (DataRow _DrAdh in DsLocal.Adherent.Rows)
 				{
 					// Yields to the message loop so the label and progress bar repaint and the
 					// form answers while this runs on the UI thread.
@@ -184,7 +184,7 @@ namespace RalteNia
 					{
 						if (_Dr["DateOp"] != DBNull.Value)
 						{
-							sReq = "IdTypeOperation = " + _Dr["IdTypeOperation"];
+							sReq = "IdOp_Find Is Null And IdTypeOperation = " + _Dr["IdTypeOperation"];
 							sReq = sReq + " And IdAdherent = " + _DrAdh["IdAdherent"];
 							// Quotes in the label are doubled so that a label holding an
 							// apostrophe does not end the filter string early.

@@ -1,10 +1,7 @@
 using EasiGestionErreur;
 
-using ExcelDataReader;
-
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.Windows.Forms;
 
 namespace RalteNia

@@ -252,7 +252,7 @@ namespace RalteNia
             // 
             this.TsTxtRech.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.TsTxtRech.Name = "TsTxtRech";
-            this.TsTxtRech.Size = new System.Drawing.Size(101, 25);
+            this.TsTxtRech.Size = this.TsTxtRech.TextBox.MinimumSize = new System.Drawing.Size(101, 25);
             this.TsTxtRech.TextChanged += new System.EventHandler(this.TsTxt_TextChanged);
             // 
             // TsSepRech2
@@ -272,7 +272,7 @@ namespace RalteNia
             // 
             this.TsTxtRech2.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.TsTxtRech2.Name = "TsTxtRech2";
-            this.TsTxtRech2.Size = new System.Drawing.Size(101, 25);
+            this.TsTxtRech2.Size = this.TsTxtRech2.TextBox.MinimumSize = new System.Drawing.Size(101, 25);
             this.TsTxtRech2.TextChanged += new System.EventHandler(this.TsTxt_TextChanged);
             // 
             // TsSepRech3
@@ -291,7 +291,7 @@ namespace RalteNia
             // 
             this.TsTxtRech3.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.TsTxtRech3.Name = "TsTxtRech3";
-            this.TsTxtRech3.Size = new System.Drawing.Size(47, 25);
+            this.TsTxtRech3.Size = this.TsTxtRech3.TextBox.MinimumSize = new System.Drawing.Size(47, 25);
             this.TsTxtRech3.TextChanged += new System.EventHandler(this.TsTxt_TextChanged);
             // 
             // TsSepAff

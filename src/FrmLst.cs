@@ -243,7 +243,7 @@ namespace RalteNia
 
                         dgvcD.AutoGenerateColumns = false;
 
-                        if (!Program.AccesDB.Utilisateur.Fill(DsLocal.Utilisateur, Actif: true)) return;
+                        if (!Program.AccesDB.Utilisateur.Fill(DsLocal.Utilisateur, _Actif: 1)) return;
 
                         break;
                 }
@@ -282,7 +282,7 @@ namespace RalteNia
                         if (!Program.AccesDB.Operation.TypeEcriture.Fill(DsLocal.TypeEcriture)) return;
                         break;
                     case TypeEnr.Utilisateur:
-                        if (!Program.AccesDB.Utilisateur.Fill(DsLocal.Utilisateur, Actif:true)) return;
+                        if (!Program.AccesDB.Utilisateur.Fill(DsLocal.Utilisateur, _Actif:1)) return;
                         break;
                     default:
                         break;

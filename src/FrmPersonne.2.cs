@@ -15,17 +15,16 @@ namespace RalteNia {
         /// </summary>
         private void MAJAffichage() {
             try {
-                // Receives the next member number for a new member; it is only assigned in the
-                // member case and is not read again in this method.
+                // Receives the next member number for a new member, which is offered in TxtCode.
                 int i = 0;
 
                 switch (TypePersonne) {
                     case TypePers.Adherent:
                         this.Text = "Fiche d'un adhérent";
 
-                        // Only new member and user records get a blank row here; for the other
-                        // types, and for existing records, DrEnregistrement must already be set by
-                        // the caller.
+                        // Only new member, company and user records get a blank row here; for
+                        // the other types, and for existing records, DrEnregistrement must already
+                        // be set by the caller.
                         if (NewItem) {
                             // NewRow builds a row with the table's schema but does not add it to
                             // the table, so the row is only stored once it is added later.
@@ -33,6 +32,7 @@ namespace RalteNia {
                             // Runs after the row is created, so a failure in GetNextNum still
                             // leaves DrEnregistrement holding the blank row.
                             i = Program.AccesDB.Adherent.GetNextNum();
+                            TxtCode.Text = i.ToString();
                         }
 
                         // Members reuse the security group for remote access, so its caption is
@@ -169,6 +169,7 @@ namespace RalteNia {
                         // tabs besides the company tab, and the only one that hides the birth
                         // date.
                         this.Text = "Fiche d'une société";
+                        if (NewItem) DrEnregistrement = DsToMAJ.Tables["Societe"].NewRow();
 
                         this.TCtrClient.TabPages.RemoveByKey("OngContact");
                         this.TCtrClient.TabPages.RemoveByKey("OngPrev");

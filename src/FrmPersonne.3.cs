@@ -183,7 +183,7 @@ namespace RalteNia
                     DtPkNaissance.Visible = false;
 
                 }
-                if (Program.AccesDB.Adresse.Fill((DataTable)DsLocal.Adresse, IdPersonne, 0, true) == false)
+                if (Program.AccesDB.Adresse.Fill((DataTable)DsLocal.Adresse, 0, IdPersonne, true) == false)
                 { }
                 if (Program.AccesDB.Telephone.Fill((DataTable)DsLocal.Telephone, IdPersonne, 0, true) == false)
                 { }

@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using NorvavanTraitementChaine;
-
-using RalteNia.NorvavanGestionErreur;
+using EasiTraitementChaine;
 
 namespace RalteNia
 {
@@ -303,6 +301,7 @@ namespace RalteNia
                             case TypePers.Adherent:
                                 if (DrEnregistrement.RowState == DataRowState.Detached) DsToMAJ.Tables["Adherent"].Rows.Add(DrEnregistrement);
                                 if (!Program.AccesDB.Adherent.Update(DsToMAJ.Tables["Adherent"])) { return; }
+                                if (NewItem) Program.AccesDB.Societe.UpdatNumAdherent();
                                 // Pour les docs
                                 if (NewItem)
                                 {
@@ -600,7 +599,6 @@ namespace RalteNia
             ModifChp = true;
         }
 
-        NorvavanTraitementChaine.ClExtraitNumeric oExtNum;
         private void TxtMnt_TextChanged(object sender, EventArgs e)
         {
             ModifChp = true;

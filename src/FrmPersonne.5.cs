@@ -1,13 +1,9 @@
 namespace RalteNia
 {
-    using LibPrevoyance;
-    using LibSDIS;
     using System;
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using LibNorvavan.Database.SGBD;
-    using LibOve;
 
     /// <summary>
     /// Classe présenté les enregistrements de la table Adherent

@@ -412,11 +412,12 @@ namespace RalteNia
                 {
                     DrPersonne = DsLocal.Tables["Personne"].Rows[0];
 
-                    // Grids are set up before data and display, because the later steps work on
-                    // the configured grids.
-                    InitDataGrid();
-
+                    // The global lists are loaded before the grids and combos are bound to them
+                    // (Mono's ComboBox does not select the first item of a list filled after
+                    // binding), and display comes after, on the configured grids.
                     InitData();
+
+                    InitDataGrid();
                     MAJAffichage();
                     AffPersonne();
                     AffEnregistrement();
@@ -430,9 +431,9 @@ namespace RalteNia
                 // to the table; that is left to whatever saves it.
                 DrPersonne = DsLocal.Tables["Personne"].NewRow();
 
-                InitDataGrid();
-
                 InitData();
+
+                InitDataGrid();
                 MAJAffichage();
                 InitPhysique();
             }
@@ -483,9 +484,7 @@ namespace RalteNia
                         break;
 
                     case TypePers.Utilisateur:
-                        // _IdEnr is not passed here either; the first row returned is taken as the
-                        // user.
-                        if (!Program.AccesDB.Utilisateur.Fill(DsLocal.Tables["Utilisateur"], 0, -1, true))
+                        if (!Program.AccesDB.Utilisateur.Fill(DsLocal.Tables["Utilisateur"], _IdEnr, -1, true))
                         {
                             
                             
@@ -511,9 +510,9 @@ namespace RalteNia
                     if (DsLocal.Tables["Personne"].Rows.Count > 0)
                     {
                         DrPersonne = DsLocal.Tables["Personne"].Rows[0];
-                        InitDataGrid();
-
                         InitData();
+
+                        InitDataGrid();
                         MAJAffichage();
                         AffPersonne();
                         AffEnregistrement();
@@ -527,9 +526,9 @@ namespace RalteNia
                 NewItem = true;
                 DrPersonne = DsLocal.Tables["Personne"].NewRow();
 
-                InitDataGrid();
-
                 InitData();
+
+                InitDataGrid();
                 MAJAffichage();
                 InitPhysique();
             }
@@ -569,15 +568,13 @@ namespace RalteNia
             }
         }
         /// <summary>
-        /// Returns a value only when the form was opened as TypePers.Personne. For
-        /// TypePers.Adherent it always returns 0, even though that record carries the IdAdherent
-        /// column.
+        /// Non-zero only for TypePers.Adherent with a loaded row whose IdAdherent is set.
         /// </summary>
         public int IdAdherent
         {
             get
             {
-                if (TypePersonne != TypePers.Personne) return 0;
+                if (TypePersonne != TypePers.Adherent) return 0;
                 else if (DrEnregistrement == null) return 0;
                 else if (DrEnregistrement["IdAdherent"] == DBNull.Value) return 0;
                 else return Convert.ToInt32(DrEnregistrement["IdAdherent"]);

@@ -31,6 +31,7 @@ namespace RalteNia
             this.RpV.Size = new System.Drawing.Size(396, 246);
             this.RpV.TabIndex = 0;
             this.RpV.ZoomMode = Microsoft.Reporting.WinForms.ZoomMode.FullPage;
+            this.RpV.LocalReport.SubreportProcessing += this.LocalReport_SubreportProcessing;
             // 
             // FrmRapport
             // 

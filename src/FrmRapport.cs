@@ -1,4 +1,3 @@
-using NorvavanGestionErreur;
 using ImageProcessor;
 using ImageProcessor.Imaging;
 using ImageProcessor.Imaging.Formats;
@@ -346,11 +345,12 @@ namespace RalteNia
         }
 
         /// <summary>
-        /// Supplies the PiedDePage table to each subreport the viewer processes.
+        /// Supplies the letterhead built by GenReport (InfoSociete) as the PiedDePage source of each subreport
+        /// the viewer processes.
         /// </summary>
         private void LocalReport_SubreportProcessing(object sender, Microsoft.Reporting.WinForms.SubreportProcessingEventArgs e)
         {
-            e.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("PiedDePage", DsLocal.Tables["PiedDePage"]));
+            e.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("PiedDePage", DsLocal.Tables["InfoSociete"]));
         }
 
         /// <summary>

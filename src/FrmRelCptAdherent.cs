@@ -1257,7 +1257,7 @@ namespace RalteNia
 
 								if (((DataRowView)DtGrVOp.CurrentRow.DataBoundItem)["IdRembAvoir"] != DBNull.Value)
 
-								{ FrmImpCR oFrmCR = new FrmImpCR(FrmImpCR.TypeRpt.RembAvoir, Convert.ToInt32(((DataRowView)DtGrVOp.CurrentRow.DataBoundItem)["IdRembAvoir"])); oFrmCR.ShowDialog(); }
+								{ FrmRapport oFrmCR = new FrmRapport(FrmRapport.TypeRpt.RembAvoir, Convert.ToInt32(((DataRowView)DtGrVOp.CurrentRow.DataBoundItem)["IdRembAvoir"])); oFrmCR.ShowDialog(); }
 
 								break;
 

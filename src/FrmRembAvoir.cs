@@ -385,8 +385,8 @@ namespace RalteNia
             try
             {
                 // For types 1, 4, 5, 6 and 7, a new balance of 0 or less is refused, and a balance
-                // above 0 but below the first deposit needs confirmation. For types 2 and 3, any
-                // balance left above 0 needs confirmation.
+                // above 0 but below the first deposit needs confirmation. For types 2 and 3, a
+                // balance below 0 is refused and any balance left above 0 needs confirmation.
                 if (((DataRowView)CbTypeRemb.SelectedItem).Row["IdTypeRemb"] != DBNull.Value)
                 {
                     switch (Convert.ToInt32(((DataRowView)CbTypeRemb.SelectedItem).Row["IdTypeRemb"]))
@@ -411,6 +411,11 @@ namespace RalteNia
                             break;
                         case 2:
                         case 3:
+                            if (NewAvoir < 0)
+                            {
+                                MessageBox.Show("Le solde PSP disponible est insuffisant pour l'avoir demandé", "Solde PSP", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                return;
+                            }
                             if (NewAvoir > 0)
                             {
                                 if (MessageBox.Show("Le solde PSP est toujours suppérieur à 0.\nVoulez-vous continuer ?", "Solde PSP", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
@@ -528,11 +533,11 @@ namespace RalteNia
 
                 // The number is advanced only after the refund is saved. Reloading the company
                 // lets the next form pick up the new number in the constructor.
-                if (!Program.AccesDB.Societe.UpdateNumRembAv()) return;
+                Program.AccesDB.Societe.UpdateNumRembAv();
                 if (!Program.AccesDB.Societe.Fill()) return;
 
                 // IdRembAvoir is read after the refund save, so the receipt uses the stored row.
-                FrmImpCR FrmImp = new FrmImpCR(FrmImpCR.TypeRpt.RembAvoir, Convert.ToInt32(NewRemboursement["IdRembAvoir"]));
+                FrmRapport FrmImp = new FrmRapport(FrmRapport.TypeRpt.RembAvoir, Convert.ToInt32(NewRemboursement["IdRembAvoir"]));
                 FrmImp.ShowDialog();
                 // The form closes with OK only after the receipt window is closed.
                 DialogResult = DialogResult.OK;

@@ -28,7 +28,7 @@ namespace RalteNia
                         DataRow Dr = _DtAnnee.NewRow();
                         Dr["Annee"] = i;
                         Dr["DateDeb"] = new DateTime(i, 1, 1);
-                        Dr["DateFin"] = new DateTime(i, 12, 31);
+                        Dr["DateFin"] = new DateTime(i, 12, 31, 23, 59, 59);
                         _DtAnnee.Rows.Add(Dr);
                     }
                     return (_DtAnnee);
@@ -145,8 +145,8 @@ namespace RalteNia
             get
             {
                 if (DtGrVAdh.CurrentRow != null)
-                    if (((DataRowView)DtGrVAdh.CurrentRow.DataBoundItem)["Matricule"] != DBNull.Value)
-                        return (((DataRowView)DtGrVAdh.CurrentRow.DataBoundItem)["Matricule"].ToString());
+                    if (((DataRowView)DtGrVAdh.CurrentRow.DataBoundItem)["Code"] != DBNull.Value)
+                        return (((DataRowView)DtGrVAdh.CurrentRow.DataBoundItem)["Code"].ToString());
                 return ("");
             }
         }
@@ -543,7 +543,7 @@ namespace RalteNia
                     // "N0" rounds to whole units and uses the current culture's group separator.
                     TxtAvoirBrut.Text = MntAvoirBrut.ToString("N0");
                     TxtInt.Text = MntInteret.ToString("N0");
-                    TxtAvoirNet.Text = MntAvoirBrut.ToString("N0");
+                    TxtAvoirNet.Text = (MntAvoirBrut + MntInteret).ToString("N0");
                     // Both boxes show the balance over all dates, including the IdTypeEcriture 7
                     // rows.
                     TxtAvoirTotal.Text = (MntAvoirBrutTotal + MntInteretTotal).ToString("N0");

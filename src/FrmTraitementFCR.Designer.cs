@@ -30,6 +30,8 @@ namespace RalteNia
             this.TsLblStatut = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.TsBtnTraitement = new System.Windows.Forms.ToolStripButton();
+            this.BtnSimul = new System.Windows.Forms.ToolStripButton();
+            this.TsBtnAffAdh = new System.Windows.Forms.ToolStripButton();
             this.LblTotal = new System.Windows.Forms.Label();
             this.TxtTotal = new System.Windows.Forms.TextBox();
             this.GrpBSel.SuspendLayout();
@@ -160,7 +162,9 @@ namespace RalteNia
             // toolStrip1
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.TsBtnTraitement});
+            this.TsBtnTraitement,
+            this.BtnSimul,
+            this.TsBtnAffAdh});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(935, 25);
@@ -175,6 +179,20 @@ namespace RalteNia
             this.TsBtnTraitement.Size = new System.Drawing.Size(132, 22);
             this.TsBtnTraitement.Text = "Lancer le traitement";
             this.TsBtnTraitement.Click += new System.EventHandler(this.TsBtnTraitement_Click);
+            // 
+            // BtnSimul
+            // 
+            this.BtnSimul.Name = "BtnSimul";
+            this.BtnSimul.Size = new System.Drawing.Size(125, 22);
+            this.BtnSimul.Text = "Générer la simulation";
+            this.BtnSimul.Click += new System.EventHandler(this.BtnSimul_Click);
+            // 
+            // TsBtnAffAdh
+            // 
+            this.TsBtnAffAdh.Name = "TsBtnAffAdh";
+            this.TsBtnAffAdh.Size = new System.Drawing.Size(90, 22);
+            this.TsBtnAffAdh.Text = "Fiche adhérent";
+            this.TsBtnAffAdh.Click += new System.EventHandler(this.TsBtnAffAdh_Click);
             // 
             // LblTotal
             // 
@@ -238,6 +256,8 @@ namespace RalteNia
         private System.Windows.Forms.Label LblDateEcr;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton TsBtnTraitement;
+        private System.Windows.Forms.ToolStripButton BtnSimul;
+        private System.Windows.Forms.ToolStripButton TsBtnAffAdh;
         private System.Windows.Forms.TextBox TxtTotal;
         private System.Windows.Forms.Label LblTotal;
     }

@@ -152,7 +152,7 @@ namespace RalteNia
                 get
                 {
                     if (DrUtil == null) return false;
-                    else if (DrUtil["AdminEASI"] != DBNull.Value) return Convert.ToBoolean(DrUtil["AdminEASI"]);
+                    else if (DrUtil["AdminNORVAVAN"] != DBNull.Value) return Convert.ToBoolean(DrUtil["AdminNORVAVAN"]);
                     else return false;
                 }
             }
@@ -416,7 +416,7 @@ namespace RalteNia
                         Err.SendErreur(ex);
                     }
                     _Settings = null;
-                    if (!AccesDB.ConnectDB(DBName, SrvName))
+                    while (!AccesDB.ConnectDB(DBName, SrvName))
                     {
                         MessageBox.Show("Erreur de connexion à la base de données", "Base de données - Prévoyance SP", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         FrmAccessDB _frmInitDb = new FrmAccessDB(true);
@@ -435,7 +435,6 @@ namespace RalteNia
                         }
                         
                     }
-                    else
                     {
                         FrmInitData _frmInitDb = new FrmInitData();
                         if (_frmInitDb.ShowDialog() == DialogResult.OK)

@@ -76,6 +76,7 @@ namespace RalteNia
                             return;
                         }
                         GC.SuppressFinalize(frmS);
+                        Program.AccesDB.Societe.Fill(Program.DsSystem.Tables["Societe"], true);
                     }
                 }
                 else
