@@ -513,6 +513,9 @@ namespace RalteNia
         {
             try
             {
+                // Under Mono a grid whose handle is made only when its form is shown drops the columns it
+                // generated from its DataSource; made now, the handle keeps them.
+                IntPtr Handle = _DtGrv.Handle;
                 foreach (DataGridViewColumn dc in _DtGrv.Columns)
                 {
                     dc.Visible = false;
