@@ -2,81 +2,32 @@
 -- name, and the checks before saving or deleting a member. (Ps_GetNumAdherent is in Societe.sql,
 -- Ps_GetSoldeAdherent in SoldeAdherent.sql.)
 
--- The members with their person's name and birth date (the columns of PrevSPDS.AdherentRow).
--- Adherent is the display name, ModeReglementPSP the label of IdModeReglementPSP. NULL id: every
--- member.
-CREATE OR REPLACE FUNCTION Ps_GetAdherent(p_IdAdherent integer DEFAULT NULL)
-RETURNS TABLE (
-    IdAdherent integer,
-    IdPersonne integer,
-    IdStatutAdh integer,
-    Code text,
-    NumCptTier text,
-    Affectation text,
-    AdhRetraiteFCR boolean,
-    LoginWeb text,
-    PwdWeb text,
-    DateAdhesion timestamp,
-    Contribution numeric,
-    PremiereMise numeric,
-    Fonctionnement numeric,
-    CotisationMensuelle numeric,
-    IdModeReglementPSP integer,
-    ModeReglementPSP text,
-    MntAvoir3112 numeric,
-    MntInteret numeric,
-    MntInteretTotal numeric,
-    MntTotalAvoir numeric,
-    Actif boolean,
-    OldCode text,
-    Adherent text,
-    Nom text,
-    Prenom text,
-    DateNaissance timestamp
-)
-LANGUAGE sql AS $$
+-- The selects return the rows of V_Adherent: the members with their person's name and birth date
+-- (the columns of PrevSPDS.AdherentRow). Adherent is the display name, ModeReglementPSP the label
+-- of IdModeReglementPSP.
+CREATE OR REPLACE VIEW V_Adherent AS
     SELECT a.IdAdherent, a.IdPersonne, a.IdStatutAdh, a.Code, a.NumCptTier, a.Affectation,
            a.AdhRetraiteFCR, a.LoginWeb, a.PwdWeb, a.DateAdhesion, a.Contribution, a.PremiereMise,
-           a.Fonctionnement, a.CotisationMensuelle, a.IdModeReglementPSP, mr.Libelle,
-           a.MntAvoir3112, a.MntInteret, a.MntInteretTotal, a.MntTotalAvoir, a.Actif, a.OldCode,
-           concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom), p.Nom, p.Prenom, p.DateNaissance
+           a.Fonctionnement, a.CotisationMensuelle, a.IdModeReglementPSP,
+           mr.Libelle AS ModeReglementPSP, a.MntAvoir3112, a.MntInteret, a.MntInteretTotal,
+           a.MntTotalAvoir, a.Actif, a.OldCode,
+           concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom) AS Adherent, p.Nom, p.Prenom, p.DateNaissance
     FROM Adherent a
     LEFT JOIN Personne p ON p.IdPersonne = a.IdPersonne
-    LEFT JOIN ModeReglement mr ON mr.IdModeReglement = a.IdModeReglementPSP
-    WHERE p_IdAdherent IS NULL OR a.IdAdherent = p_IdAdherent
-    ORDER BY p.Nom, p.Prenom, a.IdAdherent
+    LEFT JOIN ModeReglement mr ON mr.IdModeReglement = a.IdModeReglementPSP;
+
+-- NULL id: every member.
+CREATE OR REPLACE FUNCTION Ps_GetAdherent(p_IdAdherent integer DEFAULT NULL)
+RETURNS SETOF V_Adherent
+LANGUAGE sql AS $$
+    SELECT * FROM V_Adherent v
+    WHERE p_IdAdherent IS NULL OR v.IdAdherent = p_IdAdherent
+    ORDER BY v.Nom, v.Prenom, v.IdAdherent
 $$;
 
 -- The member whose number (Code) is p_Code; NULL: every member.
 CREATE OR REPLACE FUNCTION Ps_GetAdherentParCode(p_Code text DEFAULT NULL)
-RETURNS TABLE (
-    IdAdherent integer,
-    IdPersonne integer,
-    IdStatutAdh integer,
-    Code text,
-    NumCptTier text,
-    Affectation text,
-    AdhRetraiteFCR boolean,
-    LoginWeb text,
-    PwdWeb text,
-    DateAdhesion timestamp,
-    Contribution numeric,
-    PremiereMise numeric,
-    Fonctionnement numeric,
-    CotisationMensuelle numeric,
-    IdModeReglementPSP integer,
-    ModeReglementPSP text,
-    MntAvoir3112 numeric,
-    MntInteret numeric,
-    MntInteretTotal numeric,
-    MntTotalAvoir numeric,
-    Actif boolean,
-    OldCode text,
-    Adherent text,
-    Nom text,
-    Prenom text,
-    DateNaissance timestamp
-)
+RETURNS SETOF V_Adherent
 LANGUAGE sql AS $$
     SELECT g.* FROM Ps_GetAdherent() g
     WHERE p_Code IS NULL OR g.Code = p_Code
@@ -89,34 +40,7 @@ CREATE OR REPLACE FUNCTION Ps_GetClientParNom(
     p_Nom text DEFAULT NULL,
     p_Prenom text DEFAULT NULL
 )
-RETURNS TABLE (
-    IdAdherent integer,
-    IdPersonne integer,
-    IdStatutAdh integer,
-    Code text,
-    NumCptTier text,
-    Affectation text,
-    AdhRetraiteFCR boolean,
-    LoginWeb text,
-    PwdWeb text,
-    DateAdhesion timestamp,
-    Contribution numeric,
-    PremiereMise numeric,
-    Fonctionnement numeric,
-    CotisationMensuelle numeric,
-    IdModeReglementPSP integer,
-    ModeReglementPSP text,
-    MntAvoir3112 numeric,
-    MntInteret numeric,
-    MntInteretTotal numeric,
-    MntTotalAvoir numeric,
-    Actif boolean,
-    OldCode text,
-    Adherent text,
-    Nom text,
-    Prenom text,
-    DateNaissance timestamp
-)
+RETURNS SETOF V_Adherent
 LANGUAGE sql AS $$
     SELECT g.* FROM Ps_GetAdherent() g
     WHERE (p_Nom IS NULL OR lower(g.Nom) LIKE lower(p_Nom) || '%')
@@ -148,36 +72,8 @@ CREATE OR REPLACE FUNCTION Ps_AddAdherent(
     p_OldCode text DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdAdherent integer,
-    IdPersonne integer,
-    IdStatutAdh integer,
-    Code text,
-    NumCptTier text,
-    Affectation text,
-    AdhRetraiteFCR boolean,
-    LoginWeb text,
-    PwdWeb text,
-    DateAdhesion timestamp,
-    Contribution numeric,
-    PremiereMise numeric,
-    Fonctionnement numeric,
-    CotisationMensuelle numeric,
-    IdModeReglementPSP integer,
-    ModeReglementPSP text,
-    MntAvoir3112 numeric,
-    MntInteret numeric,
-    MntInteretTotal numeric,
-    MntTotalAvoir numeric,
-    Actif boolean,
-    OldCode text,
-    Adherent text,
-    Nom text,
-    Prenom text,
-    DateNaissance timestamp
-)
+RETURNS SETOF V_Adherent
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

@@ -1,30 +1,25 @@
 -- ClAdresse and ClAdresseExt: a person's postal addresses.
 
--- The addresses of a person (p_IdPersonne) or one address (p_IdAdresse); NULL filters are open.
--- CodePostal and NomVille come from the address's postal code and its city.
-CREATE OR REPLACE FUNCTION Ps_GetAdresse(
-    p_IdAdresse integer DEFAULT NULL,
-    p_IdPersonne integer DEFAULT NULL
-)
-RETURNS TABLE (
-    IdAdresse integer,
-    IdPersonne integer,
-    IdCodePostal integer,
-    AdLg1 text,
-    AdLg2 text,
-    Actif boolean,
-    CodePostal text,
-    NomVille text
-)
-LANGUAGE sql AS $$
+-- The selects return the rows of V_Adresse: the address, with CodePostal and NomVille from its
+-- postal code and its city.
+CREATE OR REPLACE VIEW V_Adresse AS
     SELECT a.IdAdresse, a.IdPersonne, a.IdCodePostal, a.AdLg1, a.AdLg2, a.Actif,
            cp.CodePostal, v.NomVille
     FROM Adresse a
     LEFT JOIN CodePostal cp ON cp.IdCodePostal = a.IdCodePostal
-    LEFT JOIN Ville v ON v.IdVille = cp.IdVille
-    WHERE (p_IdAdresse IS NULL OR a.IdAdresse = p_IdAdresse)
-      AND (p_IdPersonne IS NULL OR a.IdPersonne = p_IdPersonne)
-    ORDER BY a.IdPersonne, a.IdAdresse
+    LEFT JOIN Ville v ON v.IdVille = cp.IdVille;
+
+-- The addresses of a person (p_IdPersonne) or one address (p_IdAdresse); NULL filters are open.
+CREATE OR REPLACE FUNCTION Ps_GetAdresse(
+    p_IdAdresse integer DEFAULT NULL,
+    p_IdPersonne integer DEFAULT NULL
+)
+RETURNS SETOF V_Adresse
+LANGUAGE sql AS $$
+    SELECT * FROM V_Adresse v
+    WHERE (p_IdAdresse IS NULL OR v.IdAdresse = p_IdAdresse)
+      AND (p_IdPersonne IS NULL OR v.IdPersonne = p_IdPersonne)
+    ORDER BY v.IdPersonne, v.IdAdresse
 $$;
 
 -- Returns the new row, with its IdAdresse.
@@ -36,18 +31,8 @@ CREATE OR REPLACE FUNCTION Ps_AddAdresse(
     p_Actif boolean DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdAdresse integer,
-    IdPersonne integer,
-    IdCodePostal integer,
-    AdLg1 text,
-    AdLg2 text,
-    Actif boolean,
-    CodePostal text,
-    NomVille text
-)
+RETURNS SETOF V_Adresse
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

@@ -1,28 +1,26 @@
 -- ClBeneficiaire: the beneficiaries (persons) of a member's person. A row is keyed by the pair
 -- (IdPersonne, IdBeneficiaire).
 
+-- The selects return the rows of V_Beneficiaire, where Beneficiaire (display name), Nom and
+-- Prenom are the beneficiary's.
+CREATE OR REPLACE VIEW V_Beneficiaire AS
+    SELECT b.IdPersonne, b.IdBeneficiaire, b.Commentaire,
+           concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom) AS Beneficiaire, p.Nom, p.Prenom
+    FROM Beneficiaire b
+    LEFT JOIN Personne p ON p.IdPersonne = b.IdBeneficiaire;
+
 -- The beneficiaries of a person (p_IdPersonne) and/or the rows naming one beneficiary
--- (p_IdBeneficiaire); NULL filters are open. Beneficiaire, Nom and Prenom are the beneficiary's.
+-- (p_IdBeneficiaire); NULL filters are open.
 CREATE OR REPLACE FUNCTION Ps_GetBeneficiaire(
     p_IdPersonne integer DEFAULT NULL,
     p_IdBeneficiaire integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdPersonne integer,
-    IdBeneficiaire integer,
-    Commentaire text,
-    Beneficiaire text,
-    Nom text,
-    Prenom text
-)
+RETURNS SETOF V_Beneficiaire
 LANGUAGE sql AS $$
-    SELECT b.IdPersonne, b.IdBeneficiaire, b.Commentaire,
-           concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom), p.Nom, p.Prenom
-    FROM Beneficiaire b
-    LEFT JOIN Personne p ON p.IdPersonne = b.IdBeneficiaire
-    WHERE (p_IdPersonne IS NULL OR b.IdPersonne = p_IdPersonne)
-      AND (p_IdBeneficiaire IS NULL OR b.IdBeneficiaire = p_IdBeneficiaire)
-    ORDER BY b.IdPersonne, p.Nom, p.Prenom, b.IdBeneficiaire
+    SELECT * FROM V_Beneficiaire v
+    WHERE (p_IdPersonne IS NULL OR v.IdPersonne = p_IdPersonne)
+      AND (p_IdBeneficiaire IS NULL OR v.IdBeneficiaire = p_IdBeneficiaire)
+    ORDER BY v.IdPersonne, v.Nom, v.Prenom, v.IdBeneficiaire
 $$;
 
 -- Returns the new row.
@@ -32,14 +30,7 @@ CREATE OR REPLACE FUNCTION Ps_AddBeneficiaire(
     p_Commentaire text DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdPersonne integer,
-    IdBeneficiaire integer,
-    Commentaire text,
-    Beneficiaire text,
-    Nom text,
-    Prenom text
-)
+RETURNS SETOF V_Beneficiaire
 LANGUAGE plpgsql AS $$
 BEGIN
     INSERT INTO Beneficiaire (IdPersonne, IdBeneficiaire, Commentaire)

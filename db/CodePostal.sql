@@ -1,22 +1,20 @@
 -- ClCodePostal: postal codes (a code belongs to a city and a country). Read only here.
 
--- One postal code, or all of them (NULL id), with the names of its city and country.
-CREATE OR REPLACE FUNCTION Ps_GetCodePostal(p_IdCodePostal integer DEFAULT NULL)
-RETURNS TABLE (
-    IdCodePostal integer,
-    CodePostal text,
-    IdVille integer,
-    NomVille text,
-    IdPays integer,
-    NomPays text
-)
-LANGUAGE sql AS $$
+-- The selects return the rows of V_CodePostal: the postal code with the names of its city and
+-- country.
+CREATE OR REPLACE VIEW V_CodePostal AS
     SELECT c.IdCodePostal, c.CodePostal, c.IdVille, v.NomVille, c.IdPays, p.NomPays
     FROM CodePostal c
     LEFT JOIN Ville v ON v.IdVille = c.IdVille
-    LEFT JOIN Pays p ON p.IdPays = c.IdPays
-    WHERE p_IdCodePostal IS NULL OR c.IdCodePostal = p_IdCodePostal
-    ORDER BY c.CodePostal, v.NomVille, c.IdCodePostal
+    LEFT JOIN Pays p ON p.IdPays = c.IdPays;
+
+-- One postal code, or all of them (NULL id).
+CREATE OR REPLACE FUNCTION Ps_GetCodePostal(p_IdCodePostal integer DEFAULT NULL)
+RETURNS SETOF V_CodePostal
+LANGUAGE sql AS $$
+    SELECT * FROM V_CodePostal v
+    WHERE p_IdCodePostal IS NULL OR v.IdCodePostal = p_IdCodePostal
+    ORDER BY v.CodePostal, v.NomVille, v.IdCodePostal
 $$;
 
 -- Search: the postal codes of a city (p_IdVille) and/or starting with p_CodePostal; NULL
@@ -25,14 +23,7 @@ CREATE OR REPLACE FUNCTION Ps_GetCodePostalRech(
     p_IdVille integer DEFAULT NULL,
     p_CodePostal text DEFAULT NULL
 )
-RETURNS TABLE (
-    IdCodePostal integer,
-    CodePostal text,
-    IdVille integer,
-    NomVille text,
-    IdPays integer,
-    NomPays text
-)
+RETURNS SETOF V_CodePostal
 LANGUAGE sql AS $$
     SELECT g.* FROM Ps_GetCodePostal() g
     WHERE (p_IdVille IS NULL OR g.IdVille = p_IdVille)

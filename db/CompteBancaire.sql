@@ -1,4 +1,5 @@
--- ClCompteBancaire: bank accounts of a person (members, the company).
+-- ClCompteBancaire: bank accounts of a person (members, the company). The selects return the
+-- rows of the table CompteBancaire as they are.
 
 -- The accounts of a person (p_IdPersonne) or one account (p_IdCompteBancaire); NULL filters
 -- are open.
@@ -6,29 +7,9 @@ CREATE OR REPLACE FUNCTION Ps_GetCompteBancaire(
     p_IdCompteBancaire integer DEFAULT NULL,
     p_IdPersonne integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdCompteBancaire integer,
-    IdPersonne integer,
-    Banque text,
-    Libelle text,
-    CodeBanque text,
-    CodeAgence text,
-    NumCompte text,
-    CleRIB text,
-    IBAN01 text,
-    IBAN02 text,
-    IBAN03 text,
-    IBAN04 text,
-    IBAN05 text,
-    IBAN06 text,
-    IBAN07 text,
-    BIC text
-)
+RETURNS SETOF CompteBancaire
 LANGUAGE sql AS $$
-    SELECT c.IdCompteBancaire, c.IdPersonne, c.Banque, c.Libelle, c.CodeBanque, c.CodeAgence,
-           c.NumCompte, c.CleRIB, c.IBAN01, c.IBAN02, c.IBAN03, c.IBAN04, c.IBAN05, c.IBAN06,
-           c.IBAN07, c.BIC
-    FROM CompteBancaire c
+    SELECT * FROM CompteBancaire c
     WHERE (p_IdCompteBancaire IS NULL OR c.IdCompteBancaire = p_IdCompteBancaire)
       AND (p_IdPersonne IS NULL OR c.IdPersonne = p_IdPersonne)
     ORDER BY c.IdPersonne, c.IdCompteBancaire
@@ -53,26 +34,8 @@ CREATE OR REPLACE FUNCTION Ps_AddCompteBancaire(
     p_BIC text DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdCompteBancaire integer,
-    IdPersonne integer,
-    Banque text,
-    Libelle text,
-    CodeBanque text,
-    CodeAgence text,
-    NumCompte text,
-    CleRIB text,
-    IBAN01 text,
-    IBAN02 text,
-    IBAN03 text,
-    IBAN04 text,
-    IBAN05 text,
-    IBAN06 text,
-    IBAN07 text,
-    BIC text
-)
+RETURNS SETOF CompteBancaire
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

@@ -1,30 +1,28 @@
 -- ClContact: the contact persons of a person (a company's or a bank's). A row is keyed by the
 -- pair (IdPersonne, IdContact).
 
+-- The selects return the rows of V_Contact, where Contact is the contact person's display name.
+CREATE OR REPLACE VIEW V_Contact AS
+    SELECT c.IdPersonne, c.IdContact, c.Commentaire, c.Principal,
+           concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom) AS Contact
+    FROM Contact c
+    LEFT JOIN Personne p ON p.IdPersonne = c.IdContact;
+
 -- The contacts of a person (p_IdPersonne), the rows naming one contact (p_IdContact), the
--- main contacts only or the others only (p_Principal); NULL filters are open. Contact is the
--- contact person's display name.
+-- main contacts only or the others only (p_Principal); NULL filters are open.
 CREATE OR REPLACE FUNCTION Ps_GetContact(
     p_IdPersonne integer DEFAULT NULL,
     p_IdContact integer DEFAULT NULL,
     p_Principal boolean DEFAULT NULL
 )
-RETURNS TABLE (
-    IdPersonne integer,
-    IdContact integer,
-    Commentaire text,
-    Principal boolean,
-    Contact text
-)
+RETURNS SETOF V_Contact
 LANGUAGE sql AS $$
-    SELECT c.IdPersonne, c.IdContact, c.Commentaire, c.Principal,
-           concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom)
-    FROM Contact c
-    LEFT JOIN Personne p ON p.IdPersonne = c.IdContact
-    WHERE (p_IdPersonne IS NULL OR c.IdPersonne = p_IdPersonne)
-      AND (p_IdContact IS NULL OR c.IdContact = p_IdContact)
-      AND (p_Principal IS NULL OR c.Principal = p_Principal)
-    ORDER BY c.IdPersonne, c.Principal DESC, p.Nom, p.Prenom, c.IdContact
+    SELECT v.* FROM V_Contact v
+    LEFT JOIN Personne p ON p.IdPersonne = v.IdContact
+    WHERE (p_IdPersonne IS NULL OR v.IdPersonne = p_IdPersonne)
+      AND (p_IdContact IS NULL OR v.IdContact = p_IdContact)
+      AND (p_Principal IS NULL OR v.Principal = p_Principal)
+    ORDER BY v.IdPersonne, v.Principal DESC, p.Nom, p.Prenom, v.IdContact
 $$;
 
 -- Returns the new row.
@@ -35,13 +33,7 @@ CREATE OR REPLACE FUNCTION Ps_AddContact(
     p_Principal boolean DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdPersonne integer,
-    IdContact integer,
-    Commentaire text,
-    Principal boolean,
-    Contact text
-)
+RETURNS SETOF V_Contact
 LANGUAGE plpgsql AS $$
 BEGIN
     INSERT INTO Contact (IdPersonne, IdContact, Commentaire, Principal)

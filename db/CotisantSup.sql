@@ -1,28 +1,26 @@
 -- ClCotisantSup: extra contributors (persons) paying for a member. A row is keyed by the pair
 -- (IdAdherent, IdCotisant).
 
+-- The selects return the rows of V_CotisantSup, where Cotisant (display name), Nom and Prenom are
+-- the contributor's.
+CREATE OR REPLACE VIEW V_CotisantSup AS
+    SELECT c.IdAdherent, c.IdCotisant, c.Commentaire,
+           concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom) AS Cotisant, p.Nom, p.Prenom
+    FROM CotisantSup c
+    LEFT JOIN Personne p ON p.IdPersonne = c.IdCotisant;
+
 -- The contributors of a member (p_IdAdherent) and/or the rows naming one contributor
--- (p_IdCotisant); NULL filters are open. Cotisant, Nom and Prenom are the contributor's.
+-- (p_IdCotisant); NULL filters are open.
 CREATE OR REPLACE FUNCTION Ps_GetCotisantSup(
     p_IdAdherent integer DEFAULT NULL,
     p_IdCotisant integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdAdherent integer,
-    IdCotisant integer,
-    Commentaire text,
-    Cotisant text,
-    Nom text,
-    Prenom text
-)
+RETURNS SETOF V_CotisantSup
 LANGUAGE sql AS $$
-    SELECT c.IdAdherent, c.IdCotisant, c.Commentaire,
-           concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom), p.Nom, p.Prenom
-    FROM CotisantSup c
-    LEFT JOIN Personne p ON p.IdPersonne = c.IdCotisant
-    WHERE (p_IdAdherent IS NULL OR c.IdAdherent = p_IdAdherent)
-      AND (p_IdCotisant IS NULL OR c.IdCotisant = p_IdCotisant)
-    ORDER BY c.IdAdherent, p.Nom, p.Prenom, c.IdCotisant
+    SELECT * FROM V_CotisantSup v
+    WHERE (p_IdAdherent IS NULL OR v.IdAdherent = p_IdAdherent)
+      AND (p_IdCotisant IS NULL OR v.IdCotisant = p_IdCotisant)
+    ORDER BY v.IdAdherent, v.Nom, v.Prenom, v.IdCotisant
 $$;
 
 -- Returns the new row.
@@ -32,14 +30,7 @@ CREATE OR REPLACE FUNCTION Ps_AddCotisantSup(
     p_Commentaire text DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdAdherent integer,
-    IdCotisant integer,
-    Commentaire text,
-    Cotisant text,
-    Nom text,
-    Prenom text
-)
+RETURNS SETOF V_CotisantSup
 LANGUAGE plpgsql AS $$
 BEGIN
     INSERT INTO CotisantSup (IdAdherent, IdCotisant, Commentaire)

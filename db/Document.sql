@@ -1,29 +1,25 @@
 -- ClDocument: documents of a person (paths to files, with their validity dates).
 
+-- The selects return the rows of V_Document: the document, with TypeDocument the label of
+-- IdTypeDocument.
+CREATE OR REPLACE VIEW V_Document AS
+    SELECT d.IdDocument, d.IdPersonne, d.IdTypeDocument, td.Libelle AS TypeDocument, d.Chemin,
+           d.Commentaire, d.DateDelivrance, d.DateFinValid
+    FROM Document d
+    LEFT JOIN TypeDocument td ON td.IdTypeDocument = d.IdTypeDocument;
+
 -- The documents of a person (p_IdPersonne) or one document (p_IdDocument); NULL filters are
--- open. TypeDocument is the label of IdTypeDocument.
+-- open.
 CREATE OR REPLACE FUNCTION Ps_GetDocument(
     p_IdDocument integer DEFAULT NULL,
     p_IdPersonne integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdDocument integer,
-    IdPersonne integer,
-    IdTypeDocument integer,
-    TypeDocument text,
-    Chemin text,
-    Commentaire text,
-    DateDelivrance timestamp,
-    DateFinValid timestamp
-)
+RETURNS SETOF V_Document
 LANGUAGE sql AS $$
-    SELECT d.IdDocument, d.IdPersonne, d.IdTypeDocument, td.Libelle, d.Chemin, d.Commentaire,
-           d.DateDelivrance, d.DateFinValid
-    FROM Document d
-    LEFT JOIN TypeDocument td ON td.IdTypeDocument = d.IdTypeDocument
-    WHERE (p_IdDocument IS NULL OR d.IdDocument = p_IdDocument)
-      AND (p_IdPersonne IS NULL OR d.IdPersonne = p_IdPersonne)
-    ORDER BY d.IdPersonne, d.IdDocument
+    SELECT * FROM V_Document v
+    WHERE (p_IdDocument IS NULL OR v.IdDocument = p_IdDocument)
+      AND (p_IdPersonne IS NULL OR v.IdPersonne = p_IdPersonne)
+    ORDER BY v.IdPersonne, v.IdDocument
 $$;
 
 -- Returns the new row, with its IdDocument.
@@ -36,18 +32,8 @@ CREATE OR REPLACE FUNCTION Ps_AddDocument(
     p_DateFinValid timestamp DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdDocument integer,
-    IdPersonne integer,
-    IdTypeDocument integer,
-    TypeDocument text,
-    Chemin text,
-    Commentaire text,
-    DateDelivrance timestamp,
-    DateFinValid timestamp
-)
+RETURNS SETOF V_Document
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

@@ -1,32 +1,27 @@
 -- ClEcheance and ClEcheanceExt: the schedule rows of the loans (Ps_GetEcheance, Ps_AddEcheance,
 -- Ps_UpdEcheance, Ps_DelEcheance).
 
--- The schedule rows with the member of their loan (IdAdherent). NULL filters mean all rows.
+-- The selects return the rows of V_Echeance: the schedule rows with the member of their loan
+-- (IdAdherent).
+CREATE OR REPLACE VIEW V_Echeance AS
+    SELECT e.IdEcheance, e.IdPret, p.IdAdherent, e.IdOperation, e.Numero, e.Montant,
+           e.SoldeRestantDu, e.Solde, e.DateEcheance
+    FROM Echeance e
+    LEFT JOIN Pret p ON p.IdPret = e.IdPret;
+
+-- NULL filters mean all rows.
 CREATE OR REPLACE FUNCTION Ps_GetEcheance(
     p_IdEcheance integer DEFAULT NULL,
     p_IdPret integer DEFAULT NULL,
     p_IdAdherent integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdEcheance integer,
-    IdPret integer,
-    IdAdherent integer,
-    IdOperation integer,
-    Numero integer,
-    Montant numeric,
-    SoldeRestantDu numeric,
-    Solde boolean,
-    DateEcheance timestamp
-)
+RETURNS SETOF V_Echeance
 LANGUAGE sql AS $$
-    SELECT e.IdEcheance, e.IdPret, p.IdAdherent, e.IdOperation, e.Numero, e.Montant,
-           e.SoldeRestantDu, e.Solde, e.DateEcheance
-    FROM Echeance e
-    LEFT JOIN Pret p ON p.IdPret = e.IdPret
-    WHERE (p_IdEcheance IS NULL OR e.IdEcheance = p_IdEcheance)
-      AND (p_IdPret IS NULL OR e.IdPret = p_IdPret)
-      AND (p_IdAdherent IS NULL OR p.IdAdherent = p_IdAdherent)
-    ORDER BY e.IdPret, e.Numero, e.IdEcheance
+    SELECT * FROM V_Echeance v
+    WHERE (p_IdEcheance IS NULL OR v.IdEcheance = p_IdEcheance)
+      AND (p_IdPret IS NULL OR v.IdPret = p_IdPret)
+      AND (p_IdAdherent IS NULL OR v.IdAdherent = p_IdAdherent)
+    ORDER BY v.IdPret, v.Numero, v.IdEcheance
 $$;
 
 -- p_IdUtilisateur is the user making the change. Returns the new row, with its IdEcheance.
@@ -40,19 +35,8 @@ CREATE OR REPLACE FUNCTION Ps_AddEcheance(
     p_DateEcheance timestamp DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdEcheance integer,
-    IdPret integer,
-    IdAdherent integer,
-    IdOperation integer,
-    Numero integer,
-    Montant numeric,
-    SoldeRestantDu numeric,
-    Solde boolean,
-    DateEcheance timestamp
-)
+RETURNS SETOF V_Echeance
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

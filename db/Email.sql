@@ -1,19 +1,14 @@
--- ClEmail and ClEmailExt: a person's e-mail addresses.
+-- ClEmail and ClEmailExt: a person's e-mail addresses. The selects return the rows of the table
+-- Email as they are.
 
 -- The e-mails of a person (p_IdPersonne) or one e-mail (p_IdEmail); NULL filters are open.
 CREATE OR REPLACE FUNCTION Ps_GetEmail(
     p_IdEmail integer DEFAULT NULL,
     p_IdPersonne integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdEmail integer,
-    IdPersonne integer,
-    Email text,
-    Actif boolean
-)
+RETURNS SETOF Email
 LANGUAGE sql AS $$
-    SELECT e.IdEmail, e.IdPersonne, e.Email, e.Actif
-    FROM Email e
+    SELECT * FROM Email e
     WHERE (p_IdEmail IS NULL OR e.IdEmail = p_IdEmail)
       AND (p_IdPersonne IS NULL OR e.IdPersonne = p_IdPersonne)
     ORDER BY e.IdPersonne, e.IdEmail
@@ -26,14 +21,8 @@ CREATE OR REPLACE FUNCTION Ps_AddEmail(
     p_Actif boolean DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdEmail integer,
-    IdPersonne integer,
-    Email text,
-    Actif boolean
-)
+RETURNS SETOF Email
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

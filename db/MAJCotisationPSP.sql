@@ -2,42 +2,28 @@
 -- Ps_AddMAJCotisationPSP, Ps_UpdMAJCotisationPSP, Ps_DelMAJCotisationPSP) and those still pending
 -- (Ps_GetMAJCotisationEnAttente). Ps_UpdModificationAuto (ModificationAuto.sql) applies them.
 
--- NULL filters mean all changes.
+-- The selects return the rows of V_MAJCotisationPSP: the changes, without MontantOrigine. NULL
+-- filters mean all changes.
+CREATE OR REPLACE VIEW V_MAJCotisationPSP AS
+    SELECT m.IdMAJCotPSP, m.IdAdherent, m.Montant, m.DateEffet, m.DateFin, m.DateApplication,
+           m.DateActivation, m.DateDesactivation
+    FROM MAJCotisationPSP m;
+
 CREATE OR REPLACE FUNCTION Ps_GetMAJCotisationPSP(
     p_IdMAJCotPSP integer DEFAULT NULL,
     p_IdAdherent integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdMAJCotPSP integer,
-    IdAdherent integer,
-    Montant numeric,
-    DateEffet timestamp,
-    DateFin timestamp,
-    DateApplication timestamp,
-    DateActivation timestamp,
-    DateDesactivation timestamp
-)
+RETURNS SETOF V_MAJCotisationPSP
 LANGUAGE sql AS $$
-    SELECT m.IdMAJCotPSP, m.IdAdherent, m.Montant, m.DateEffet, m.DateFin, m.DateApplication,
-           m.DateActivation, m.DateDesactivation
-    FROM MAJCotisationPSP m
-    WHERE (p_IdMAJCotPSP IS NULL OR m.IdMAJCotPSP = p_IdMAJCotPSP)
-      AND (p_IdAdherent IS NULL OR m.IdAdherent = p_IdAdherent)
-    ORDER BY m.DateEffet, m.IdMAJCotPSP
+    SELECT * FROM V_MAJCotisationPSP v
+    WHERE (p_IdMAJCotPSP IS NULL OR v.IdMAJCotPSP = p_IdMAJCotPSP)
+      AND (p_IdAdherent IS NULL OR v.IdAdherent = p_IdAdherent)
+    ORDER BY v.DateEffet, v.IdMAJCotPSP
 $$;
 
 -- Changes not applied yet (DateActivation NULL).
 CREATE OR REPLACE FUNCTION Ps_GetMAJCotisationEnAttente(p_IdAdherent integer DEFAULT NULL)
-RETURNS TABLE (
-    IdMAJCotPSP integer,
-    IdAdherent integer,
-    Montant numeric,
-    DateEffet timestamp,
-    DateFin timestamp,
-    DateApplication timestamp,
-    DateActivation timestamp,
-    DateDesactivation timestamp
-)
+RETURNS SETOF V_MAJCotisationPSP
 LANGUAGE sql AS $$
     SELECT * FROM Ps_GetMAJCotisationPSP(p_IdAdherent => p_IdAdherent) g WHERE g.DateActivation IS NULL
 $$;
@@ -50,18 +36,8 @@ CREATE OR REPLACE FUNCTION Ps_AddMAJCotisationPSP(
     p_DateFin timestamp DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdMAJCotPSP integer,
-    IdAdherent integer,
-    Montant numeric,
-    DateEffet timestamp,
-    DateFin timestamp,
-    DateApplication timestamp,
-    DateActivation timestamp,
-    DateDesactivation timestamp
-)
+RETURNS SETOF V_MAJCotisationPSP
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

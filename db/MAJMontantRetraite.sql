@@ -2,32 +2,26 @@
 -- (Ps_GetMAJMontantRetraite, Ps_AddMAJMontantRetraite, Ps_UpdMAJMontantRetraite,
 -- Ps_DelMAJMontantRetraite). Ps_UpdModificationAuto (ModificationAuto.sql) applies them.
 
--- The changes with the member of their contract (IdAdherent). NULL filters mean all changes.
+-- The selects return the rows of V_MAJMontantRetraite: the changes with the member of their
+-- contract (IdAdherent). NULL filters mean all changes.
+CREATE OR REPLACE VIEW V_MAJMontantRetraite AS
+    SELECT m.IdMAJMntRet, m.IdRetraiteFCR, c.IdAdherent, m.Montant, m.DateEffet, m.DateFin,
+           m.DateApplication, m.DateActivation, m.DateDesactivation
+    FROM MAJMontantRetraite m
+    LEFT JOIN RetraiteFCR c ON c.IdRetraiteFCR = m.IdRetraiteFCR;
+
 CREATE OR REPLACE FUNCTION Ps_GetMAJMontantRetraite(
     p_IdMAJMntRet integer DEFAULT NULL,
     p_IdAdherent integer DEFAULT NULL,
     p_IdRetraiteFCR integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdMAJMntRet integer,
-    IdRetraiteFCR integer,
-    IdAdherent integer,
-    Montant numeric,
-    DateEffet timestamp,
-    DateFin timestamp,
-    DateApplication timestamp,
-    DateActivation timestamp,
-    DateDesactivation timestamp
-)
+RETURNS SETOF V_MAJMontantRetraite
 LANGUAGE sql AS $$
-    SELECT m.IdMAJMntRet, m.IdRetraiteFCR, c.IdAdherent, m.Montant, m.DateEffet, m.DateFin,
-           m.DateApplication, m.DateActivation, m.DateDesactivation
-    FROM MAJMontantRetraite m
-    LEFT JOIN RetraiteFCR c ON c.IdRetraiteFCR = m.IdRetraiteFCR
-    WHERE (p_IdMAJMntRet IS NULL OR m.IdMAJMntRet = p_IdMAJMntRet)
-      AND (p_IdAdherent IS NULL OR c.IdAdherent = p_IdAdherent)
-      AND (p_IdRetraiteFCR IS NULL OR m.IdRetraiteFCR = p_IdRetraiteFCR)
-    ORDER BY m.IdRetraiteFCR, m.DateEffet, m.IdMAJMntRet
+    SELECT * FROM V_MAJMontantRetraite v
+    WHERE (p_IdMAJMntRet IS NULL OR v.IdMAJMntRet = p_IdMAJMntRet)
+      AND (p_IdAdherent IS NULL OR v.IdAdherent = p_IdAdherent)
+      AND (p_IdRetraiteFCR IS NULL OR v.IdRetraiteFCR = p_IdRetraiteFCR)
+    ORDER BY v.IdRetraiteFCR, v.DateEffet, v.IdMAJMntRet
 $$;
 
 -- p_IdUtilisateur is the user making the change. Returns the new row, with its IdMAJMntRet.
@@ -38,19 +32,8 @@ CREATE OR REPLACE FUNCTION Ps_AddMAJMontantRetraite(
     p_DateFin timestamp DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdMAJMntRet integer,
-    IdRetraiteFCR integer,
-    IdAdherent integer,
-    Montant numeric,
-    DateEffet timestamp,
-    DateFin timestamp,
-    DateApplication timestamp,
-    DateActivation timestamp,
-    DateDesactivation timestamp
-)
+RETURNS SETOF V_MAJMontantRetraite
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

@@ -3,43 +3,29 @@
 -- Ps_DelModifTempModeReglementPSP) and those still pending (Ps_GetModifTmpMRgltPSPEnAttente).
 -- Ps_UpdModificationAuto (ModificationAuto.sql) applies them; DateActivation NULL means pending.
 
--- The changes with the label of the mode of payment (ModeReglement). NULL filters mean all changes.
+-- The selects return the rows of V_ModifTempModeReglementPSP: the changes with the label of the
+-- mode of payment (ModeReglement). NULL filters mean all changes.
+CREATE OR REPLACE VIEW V_ModifTempModeReglementPSP AS
+    SELECT m.IdModifTempMRPSP, m.IdAdherent, m.IdModeReglement, r.Libelle AS ModeReglement,
+           m.DateDebut, m.DateFin, m.DateActivation, m.DateDesactivation
+    FROM ModifTempModeReglementPSP m
+    LEFT JOIN ModeReglement r ON r.IdModeReglement = m.IdModeReglement;
+
 CREATE OR REPLACE FUNCTION Ps_GetModifTempModeReglementPSP(
     p_IdModifTempMRPSP integer DEFAULT NULL,
     p_IdAdherent integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdModifTempMRPSP integer,
-    IdAdherent integer,
-    IdModeReglement integer,
-    ModeReglement text,
-    DateDebut timestamp,
-    DateFin timestamp,
-    DateActivation timestamp,
-    DateDesactivation timestamp
-)
+RETURNS SETOF V_ModifTempModeReglementPSP
 LANGUAGE sql AS $$
-    SELECT m.IdModifTempMRPSP, m.IdAdherent, m.IdModeReglement, r.Libelle, m.DateDebut, m.DateFin,
-           m.DateActivation, m.DateDesactivation
-    FROM ModifTempModeReglementPSP m
-    LEFT JOIN ModeReglement r ON r.IdModeReglement = m.IdModeReglement
-    WHERE (p_IdModifTempMRPSP IS NULL OR m.IdModifTempMRPSP = p_IdModifTempMRPSP)
-      AND (p_IdAdherent IS NULL OR m.IdAdherent = p_IdAdherent)
-    ORDER BY m.IdAdherent, m.DateDebut, m.IdModifTempMRPSP
+    SELECT * FROM V_ModifTempModeReglementPSP v
+    WHERE (p_IdModifTempMRPSP IS NULL OR v.IdModifTempMRPSP = p_IdModifTempMRPSP)
+      AND (p_IdAdherent IS NULL OR v.IdAdherent = p_IdAdherent)
+    ORDER BY v.IdAdherent, v.DateDebut, v.IdModifTempMRPSP
 $$;
 
 -- Changes not applied yet (DateActivation NULL).
 CREATE OR REPLACE FUNCTION Ps_GetModifTmpMRgltPSPEnAttente(p_IdAdherent integer DEFAULT NULL)
-RETURNS TABLE (
-    IdModifTempMRPSP integer,
-    IdAdherent integer,
-    IdModeReglement integer,
-    ModeReglement text,
-    DateDebut timestamp,
-    DateFin timestamp,
-    DateActivation timestamp,
-    DateDesactivation timestamp
-)
+RETURNS SETOF V_ModifTempModeReglementPSP
 LANGUAGE sql AS $$
     SELECT * FROM Ps_GetModifTempModeReglementPSP(p_IdAdherent => p_IdAdherent) g
     WHERE g.DateActivation IS NULL
@@ -54,18 +40,8 @@ CREATE OR REPLACE FUNCTION Ps_AddModifTempModeReglementPSP(
     p_DateActivation timestamp DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdModifTempMRPSP integer,
-    IdAdherent integer,
-    IdModeReglement integer,
-    ModeReglement text,
-    DateDebut timestamp,
-    DateFin timestamp,
-    DateActivation timestamp,
-    DateDesactivation timestamp
-)
+RETURNS SETOF V_ModifTempModeReglementPSP
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

@@ -3,32 +3,26 @@
 -- Ps_DelModifTempModeReglementPret).
 -- Ps_UpdModificationAuto (ModificationAuto.sql) applies them; DateActivation NULL means pending.
 
--- The changes with the member of the loan (IdAdherent) and the label of the mode of payment
--- (ModeReglement). NULL filters mean all changes.
+-- The selects return the rows of V_ModifTempModeReglementPret: the changes with the member of the
+-- loan (IdAdherent) and the label of the mode of payment (ModeReglement). NULL filters mean all
+-- changes.
+CREATE OR REPLACE VIEW V_ModifTempModeReglementPret AS
+    SELECT m.IdModifTempMRPret, m.IdPret, o.IdAdherent, m.IdModeReglement,
+           r.Libelle AS ModeReglement, m.DateDebut, m.DateFin, m.DateActivation, m.DateDesactivation
+    FROM ModifTempModeReglementPret m
+    LEFT JOIN Pret o ON o.IdPret = m.IdPret
+    LEFT JOIN ModeReglement r ON r.IdModeReglement = m.IdModeReglement;
+
 CREATE OR REPLACE FUNCTION Ps_GetModifTempModeReglementPret(
     p_IdModifTempMRPret integer DEFAULT NULL,
     p_IdAdherent integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdModifTempMRPret integer,
-    IdPret integer,
-    IdAdherent integer,
-    IdModeReglement integer,
-    ModeReglement text,
-    DateDebut timestamp,
-    DateFin timestamp,
-    DateActivation timestamp,
-    DateDesactivation timestamp
-)
+RETURNS SETOF V_ModifTempModeReglementPret
 LANGUAGE sql AS $$
-    SELECT m.IdModifTempMRPret, m.IdPret, o.IdAdherent, m.IdModeReglement, r.Libelle,
-           m.DateDebut, m.DateFin, m.DateActivation, m.DateDesactivation
-    FROM ModifTempModeReglementPret m
-    LEFT JOIN Pret o ON o.IdPret = m.IdPret
-    LEFT JOIN ModeReglement r ON r.IdModeReglement = m.IdModeReglement
-    WHERE (p_IdModifTempMRPret IS NULL OR m.IdModifTempMRPret = p_IdModifTempMRPret)
-      AND (p_IdAdherent IS NULL OR o.IdAdherent = p_IdAdherent)
-    ORDER BY m.IdPret, m.DateDebut, m.IdModifTempMRPret
+    SELECT * FROM V_ModifTempModeReglementPret v
+    WHERE (p_IdModifTempMRPret IS NULL OR v.IdModifTempMRPret = p_IdModifTempMRPret)
+      AND (p_IdAdherent IS NULL OR v.IdAdherent = p_IdAdherent)
+    ORDER BY v.IdPret, v.DateDebut, v.IdModifTempMRPret
 $$;
 
 -- p_IdUtilisateur is the user making the change. Returns the new row, with its IdModifTempMRPret.
@@ -40,19 +34,8 @@ CREATE OR REPLACE FUNCTION Ps_AddModifTempModeReglementPret(
     p_DateActivation timestamp DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdModifTempMRPret integer,
-    IdPret integer,
-    IdAdherent integer,
-    IdModeReglement integer,
-    ModeReglement text,
-    DateDebut timestamp,
-    DateFin timestamp,
-    DateActivation timestamp,
-    DateDesactivation timestamp
-)
+RETURNS SETOF V_ModifTempModeReglementPret
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

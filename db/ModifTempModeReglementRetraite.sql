@@ -3,32 +3,26 @@
 -- Ps_UpdModifTempModeReglementRetraite, Ps_DelModifTempModeReglementRetraite).
 -- Ps_UpdModificationAuto (ModificationAuto.sql) applies them; DateActivation NULL means pending.
 
--- The changes with the member of the retirement contract (IdAdherent) and the label of the mode of
--- payment (ModeReglement). NULL filters mean all changes.
+-- The selects return the rows of V_ModifTempModeReglementRetraite: the changes with the member of
+-- the retirement contract (IdAdherent) and the label of the mode of payment (ModeReglement). NULL
+-- filters mean all changes.
+CREATE OR REPLACE VIEW V_ModifTempModeReglementRetraite AS
+    SELECT m.IdModifTempMRRet, m.IdRetraiteFCR, o.IdAdherent, m.IdModeReglement,
+           r.Libelle AS ModeReglement, m.DateDebut, m.DateFin, m.DateActivation, m.DateDesactivation
+    FROM ModifTempModeReglementRetraite m
+    LEFT JOIN RetraiteFCR o ON o.IdRetraiteFCR = m.IdRetraiteFCR
+    LEFT JOIN ModeReglement r ON r.IdModeReglement = m.IdModeReglement;
+
 CREATE OR REPLACE FUNCTION Ps_GetModifTempModeReglementRetraite(
     p_IdModifTempMRRet integer DEFAULT NULL,
     p_IdAdherent integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdModifTempMRRet integer,
-    IdRetraiteFCR integer,
-    IdAdherent integer,
-    IdModeReglement integer,
-    ModeReglement text,
-    DateDebut timestamp,
-    DateFin timestamp,
-    DateActivation timestamp,
-    DateDesactivation timestamp
-)
+RETURNS SETOF V_ModifTempModeReglementRetraite
 LANGUAGE sql AS $$
-    SELECT m.IdModifTempMRRet, m.IdRetraiteFCR, o.IdAdherent, m.IdModeReglement, r.Libelle,
-           m.DateDebut, m.DateFin, m.DateActivation, m.DateDesactivation
-    FROM ModifTempModeReglementRetraite m
-    LEFT JOIN RetraiteFCR o ON o.IdRetraiteFCR = m.IdRetraiteFCR
-    LEFT JOIN ModeReglement r ON r.IdModeReglement = m.IdModeReglement
-    WHERE (p_IdModifTempMRRet IS NULL OR m.IdModifTempMRRet = p_IdModifTempMRRet)
-      AND (p_IdAdherent IS NULL OR o.IdAdherent = p_IdAdherent)
-    ORDER BY m.IdRetraiteFCR, m.DateDebut, m.IdModifTempMRRet
+    SELECT * FROM V_ModifTempModeReglementRetraite v
+    WHERE (p_IdModifTempMRRet IS NULL OR v.IdModifTempMRRet = p_IdModifTempMRRet)
+      AND (p_IdAdherent IS NULL OR v.IdAdherent = p_IdAdherent)
+    ORDER BY v.IdRetraiteFCR, v.DateDebut, v.IdModifTempMRRet
 $$;
 
 -- p_IdUtilisateur is the user making the change. Returns the new row, with its IdModifTempMRRet.
@@ -40,19 +34,8 @@ CREATE OR REPLACE FUNCTION Ps_AddModifTempModeReglementRetraite(
     p_DateActivation timestamp DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdModifTempMRRet integer,
-    IdRetraiteFCR integer,
-    IdAdherent integer,
-    IdModeReglement integer,
-    ModeReglement text,
-    DateDebut timestamp,
-    DateFin timestamp,
-    DateActivation timestamp,
-    DateDesactivation timestamp
-)
+RETURNS SETOF V_ModifTempModeReglementRetraite
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

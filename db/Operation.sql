@@ -2,54 +2,28 @@
 -- the member statement uses (Ps_GetOperationRech) and the checks before deleting or changing an
 -- entry (Ps_VerifSuppOperation, Ps_VerifModifOperation).
 --
--- The selects return the entry with the labels of its mode of payment, operation type and entry
--- type, and:
+-- The selects return the rows of V_Operation: the entry with the labels of its mode of payment,
+-- operation type and entry type, and:
 --   IdCompteBanque  the bank account of the bank entry that goes with it (through its refund, or
 --                   through the monthly deduction it came from);
 --   IdRembAvoir     the refund it belongs to (as refund entry or as fee entry); FrmRelCptAdherent
 --                   prints that refund's receipt;
 --   Solde           running balance, Credit - Debit, of the member's returned entries in date
---                   order (FrmRelCptAdherent shows it and does not compute it).
+--                   order (FrmRelCptAdherent shows it and does not compute it). The view holds
+--                   the entry's own Credit - Debit there; each select adds it up over its rows.
 -- Debit and Credit come back as 0 when empty: the forms unbox them as decimal.
-
--- One entry, or every entry when p_IdOperation is NULL.
-CREATE OR REPLACE FUNCTION Ps_GetOperation(p_IdOperation integer DEFAULT NULL)
-RETURNS TABLE (
-    IdOperation integer,
-    IdAdherent integer,
-    IdCotisant integer,
-    IdRetDetail integer,
-    NumPiece text,
-    Libelle text,
-    Debit numeric,
-    Credit numeric,
-    DateOp timestamp,
-    DateEch timestamp,
-    IdModeReglement integer,
-    ModeReglement text,
-    IdTypeOperation integer,
-    TypeOperation text,
-    IdTypeEcriture integer,
-    TypeEcriture text,
-    CLettrage text,
-    DateLettrage timestamp,
-    Commentaire text,
-    IdCompteBanque integer,
-    IdRembAvoir integer,
-    Solde numeric
-)
-LANGUAGE sql AS $$
+CREATE OR REPLACE VIEW V_Operation AS
     SELECT o.IdOperation, o.IdAdherent, o.IdCotisant, o.IdRetDetail, o.NumPiece, o.Libelle,
-           COALESCE(o.Debit, 0), COALESCE(o.Credit, 0), o.DateOp, o.DateEch,
-           o.IdModeReglement, mr.Libelle, o.IdTypeOperation, tp.Libelle, o.IdTypeEcriture, te.Libelle,
+           COALESCE(o.Debit, 0) AS Debit, COALESCE(o.Credit, 0) AS Credit, o.DateOp, o.DateEch,
+           o.IdModeReglement, mr.Libelle AS ModeReglement, o.IdTypeOperation,
+           tp.Libelle AS TypeOperation, o.IdTypeEcriture, te.Libelle AS TypeEcriture,
            o.CLettrage, o.DateLettrage, o.Commentaire,
            COALESCE(ra.IdCompteBancaire,
                     (SELECT b.IdCompteBancaire FROM RetenueDetail rd
                      JOIN OperationBanque b ON b.IdOpBQ = rd.IdOpBQ
-                     WHERE rd.IdRetDetail = o.IdRetDetail)),
+                     WHERE rd.IdRetDetail = o.IdRetDetail)) AS IdCompteBanque,
            ra.IdRembAvoir,
-           sum(COALESCE(o.Credit, 0) - COALESCE(o.Debit, 0))
-               OVER (PARTITION BY o.IdAdherent ORDER BY o.DateOp, o.IdOperation)
+           COALESCE(o.Credit, 0) - COALESCE(o.Debit, 0) AS Solde
     FROM Operation o
     LEFT JOIN ModeReglement mr ON mr.IdModeReglement = o.IdModeReglement
     LEFT JOIN TypeOperation tp ON tp.IdTypeOperation = o.IdTypeOperation
@@ -60,12 +34,24 @@ LANGUAGE sql AS $$
         LEFT JOIN OperationBanque b ON b.IdOpBQ = r.IdOpBQ
         WHERE r.IdOperation = o.IdOperation OR r.IdFrais = o.IdOperation
         ORDER BY r.IdRembAvoir
-        LIMIT 1) ra ON true
-    WHERE p_IdOperation IS NULL OR o.IdOperation = p_IdOperation
-    ORDER BY o.DateOp, o.IdOperation
+        LIMIT 1) ra ON true;
+
+-- One entry, or every entry when p_IdOperation is NULL.
+CREATE OR REPLACE FUNCTION Ps_GetOperation(p_IdOperation integer DEFAULT NULL)
+RETURNS SETOF V_Operation
+LANGUAGE sql AS $$
+    SELECT v.IdOperation, v.IdAdherent, v.IdCotisant, v.IdRetDetail, v.NumPiece, v.Libelle, v.Debit,
+           v.Credit, v.DateOp, v.DateEch, v.IdModeReglement, v.ModeReglement, v.IdTypeOperation,
+           v.TypeOperation, v.IdTypeEcriture, v.TypeEcriture, v.CLettrage, v.DateLettrage,
+           v.Commentaire, v.IdCompteBanque, v.IdRembAvoir,
+           sum(v.Solde) OVER (PARTITION BY v.IdAdherent ORDER BY v.DateOp, v.IdOperation)
+    FROM V_Operation v
+    WHERE p_IdOperation IS NULL OR v.IdOperation = p_IdOperation
+    ORDER BY v.DateOp, v.IdOperation
 $$;
 
--- Search: NULL filters mean all; the dates bound DateOp, both ends included.
+-- Search: NULL filters mean all; the dates bound DateOp, both ends included. Solde adds up the
+-- entries found only, so the select is Ps_GetOperation's with these filters.
 CREATE OR REPLACE FUNCTION Ps_GetOperationRech(
     p_IdAdherent integer DEFAULT NULL,
     p_IdTypeEcriture integer DEFAULT NULL,
@@ -73,59 +59,20 @@ CREATE OR REPLACE FUNCTION Ps_GetOperationRech(
     p_DateDeb timestamp DEFAULT NULL,
     p_DateFin timestamp DEFAULT NULL
 )
-RETURNS TABLE (
-    IdOperation integer,
-    IdAdherent integer,
-    IdCotisant integer,
-    IdRetDetail integer,
-    NumPiece text,
-    Libelle text,
-    Debit numeric,
-    Credit numeric,
-    DateOp timestamp,
-    DateEch timestamp,
-    IdModeReglement integer,
-    ModeReglement text,
-    IdTypeOperation integer,
-    TypeOperation text,
-    IdTypeEcriture integer,
-    TypeEcriture text,
-    CLettrage text,
-    DateLettrage timestamp,
-    Commentaire text,
-    IdCompteBanque integer,
-    IdRembAvoir integer,
-    Solde numeric
-)
+RETURNS SETOF V_Operation
 LANGUAGE sql AS $$
-    SELECT o.IdOperation, o.IdAdherent, o.IdCotisant, o.IdRetDetail, o.NumPiece, o.Libelle,
-           COALESCE(o.Debit, 0), COALESCE(o.Credit, 0), o.DateOp, o.DateEch,
-           o.IdModeReglement, mr.Libelle, o.IdTypeOperation, tp.Libelle, o.IdTypeEcriture, te.Libelle,
-           o.CLettrage, o.DateLettrage, o.Commentaire,
-           COALESCE(ra.IdCompteBancaire,
-                    (SELECT b.IdCompteBancaire FROM RetenueDetail rd
-                     JOIN OperationBanque b ON b.IdOpBQ = rd.IdOpBQ
-                     WHERE rd.IdRetDetail = o.IdRetDetail)),
-           ra.IdRembAvoir,
-           sum(COALESCE(o.Credit, 0) - COALESCE(o.Debit, 0))
-               OVER (PARTITION BY o.IdAdherent ORDER BY o.DateOp, o.IdOperation)
-    FROM Operation o
-    LEFT JOIN ModeReglement mr ON mr.IdModeReglement = o.IdModeReglement
-    LEFT JOIN TypeOperation tp ON tp.IdTypeOperation = o.IdTypeOperation
-    LEFT JOIN TypeEcriture te ON te.IdTypeEcriture = o.IdTypeEcriture
-    LEFT JOIN LATERAL (
-        SELECT r.IdRembAvoir, b.IdCompteBancaire
-        FROM RemboursementAvoir r
-        LEFT JOIN OperationBanque b ON b.IdOpBQ = r.IdOpBQ
-        WHERE r.IdOperation = o.IdOperation OR r.IdFrais = o.IdOperation
-        ORDER BY r.IdRembAvoir
-        LIMIT 1) ra ON true
-    WHERE (p_IdAdherent IS NULL OR o.IdAdherent = p_IdAdherent)
-      AND (p_IdTypeEcriture IS NULL OR o.IdTypeEcriture = p_IdTypeEcriture)
-      AND (p_IdTypeOperation IS NULL OR o.IdTypeOperation = p_IdTypeOperation)
-      AND (p_DateDeb IS NULL OR o.DateOp >= p_DateDeb)
-      AND (p_DateFin IS NULL OR o.DateOp <= p_DateFin)
-    ORDER BY o.DateOp, o.IdOperation
+    SELECT v.IdOperation, v.IdAdherent, v.IdCotisant, v.IdRetDetail, v.NumPiece, v.Libelle, v.Debit,
+           v.Credit, v.DateOp, v.DateEch, v.IdModeReglement, v.ModeReglement, v.IdTypeOperation,
+           v.TypeOperation, v.IdTypeEcriture, v.TypeEcriture, v.CLettrage, v.DateLettrage,
+           v.Commentaire, v.IdCompteBanque, v.IdRembAvoir,
+           sum(v.Solde) OVER (PARTITION BY v.IdAdherent ORDER BY v.DateOp, v.IdOperation)
+    FROM V_Operation v
+    WHERE (p_IdAdherent IS NULL OR v.IdAdherent = p_IdAdherent)
+      AND (p_IdTypeEcriture IS NULL OR v.IdTypeEcriture = p_IdTypeEcriture)
+      AND (p_IdTypeOperation IS NULL OR v.IdTypeOperation = p_IdTypeOperation)
+      AND (p_DateDeb IS NULL OR v.DateOp >= p_DateDeb)
+      AND (p_DateFin IS NULL OR v.DateOp <= p_DateFin)
+    ORDER BY v.DateOp, v.IdOperation
 $$;
 
 -- p_IdUtilisateur (the user writing the entry) is kept in IdUtilCreation. Returns the new row,
@@ -148,32 +95,8 @@ CREATE OR REPLACE FUNCTION Ps_AddOperation(
     p_Commentaire text DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdOperation integer,
-    IdAdherent integer,
-    IdCotisant integer,
-    IdRetDetail integer,
-    NumPiece text,
-    Libelle text,
-    Debit numeric,
-    Credit numeric,
-    DateOp timestamp,
-    DateEch timestamp,
-    IdModeReglement integer,
-    ModeReglement text,
-    IdTypeOperation integer,
-    TypeOperation text,
-    IdTypeEcriture integer,
-    TypeEcriture text,
-    CLettrage text,
-    DateLettrage timestamp,
-    Commentaire text,
-    IdCompteBanque integer,
-    IdRembAvoir integer,
-    Solde numeric
-)
+RETURNS SETOF V_Operation
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

@@ -2,84 +2,52 @@
 -- one member (Ps_GetOperationBanqueAdherent, FrmPersonne) and the checks before deleting or
 -- changing an entry.
 --
--- The selects return exactly the columns of PrevSPDS.OperationBanque (FrmCahierBanque copies every
--- column of that table by name from the entry dialog's row): the entry, TypeAnalytique (label)
--- and Solde, the running balance Debit - Credit of the returned entries of each account in date
--- order (FrmCahierBanque recomputes it the same way). Debit and Credit come back as 0 when
--- empty: the forms unbox them as decimal.
+-- The selects return the rows of V_OperationBanque, exactly the columns of PrevSPDS.OperationBanque
+-- (FrmCahierBanque copies every column of that table by name from the entry dialog's row): the
+-- entry, TypeAnalytique (label) and Solde, the running balance Debit - Credit of the returned
+-- entries of each account in date order (FrmCahierBanque recomputes it the same way). The view
+-- holds the entry's own Debit - Credit in Solde; each select adds it up over its rows. Debit and
+-- Credit come back as 0 when empty: the forms unbox them as decimal.
+CREATE OR REPLACE VIEW V_OperationBanque AS
+    SELECT b.IdOpBQ, b.IdCompteBancaire, b.NumPiece, b.Libelle,
+           COALESCE(b.Debit, 0) AS Debit, COALESCE(b.Credit, 0) AS Credit, b.DateOp, b.DateEch,
+           b.IdModeReglement, b.IdTypeOperation, b.IdTypeEcriture, b.IdTypeAnalytique,
+           ta.Libelle AS TypeAnalytique, b.CLettrage, b.DateLettrage, b.Commentaire,
+           COALESCE(b.Debit, 0) - COALESCE(b.Credit, 0) AS Solde
+    FROM OperationBanque b
+    LEFT JOIN TypeAnalytique ta ON ta.IdTypeAnalytique = b.IdTypeAnalytique;
 
 -- One entry (p_IdOpBQ), the entries of one account (p_IdCompteBancaire), or all.
 CREATE OR REPLACE FUNCTION Ps_GetOperationBanque(
     p_IdOpBQ integer DEFAULT NULL,
     p_IdCompteBancaire integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdOpBQ integer,
-    IdCompteBancaire integer,
-    NumPiece text,
-    Libelle text,
-    Debit numeric,
-    Credit numeric,
-    DateOp timestamp,
-    DateEch timestamp,
-    IdModeReglement integer,
-    IdTypeOperation integer,
-    IdTypeEcriture integer,
-    IdTypeAnalytique integer,
-    TypeAnalytique text,
-    CLettrage text,
-    DateLettrage timestamp,
-    Commentaire text,
-    Solde numeric
-)
+RETURNS SETOF V_OperationBanque
 LANGUAGE sql AS $$
-    SELECT b.IdOpBQ, b.IdCompteBancaire, b.NumPiece, b.Libelle,
-           COALESCE(b.Debit, 0), COALESCE(b.Credit, 0), b.DateOp, b.DateEch,
-           b.IdModeReglement, b.IdTypeOperation, b.IdTypeEcriture, b.IdTypeAnalytique, ta.Libelle,
-           b.CLettrage, b.DateLettrage, b.Commentaire,
-           sum(COALESCE(b.Debit, 0) - COALESCE(b.Credit, 0))
-               OVER (PARTITION BY b.IdCompteBancaire ORDER BY b.DateOp, b.IdOpBQ)
-    FROM OperationBanque b
-    LEFT JOIN TypeAnalytique ta ON ta.IdTypeAnalytique = b.IdTypeAnalytique
-    WHERE (p_IdOpBQ IS NULL OR b.IdOpBQ = p_IdOpBQ)
-      AND (p_IdCompteBancaire IS NULL OR b.IdCompteBancaire = p_IdCompteBancaire)
-    ORDER BY b.DateOp, b.IdOpBQ
+    SELECT v.IdOpBQ, v.IdCompteBancaire, v.NumPiece, v.Libelle, v.Debit, v.Credit, v.DateOp,
+           v.DateEch, v.IdModeReglement, v.IdTypeOperation, v.IdTypeEcriture, v.IdTypeAnalytique,
+           v.TypeAnalytique, v.CLettrage, v.DateLettrage, v.Commentaire,
+           sum(v.Solde) OVER (PARTITION BY v.IdCompteBancaire ORDER BY v.DateOp, v.IdOpBQ)
+    FROM V_OperationBanque v
+    WHERE (p_IdOpBQ IS NULL OR v.IdOpBQ = p_IdOpBQ)
+      AND (p_IdCompteBancaire IS NULL OR v.IdCompteBancaire = p_IdCompteBancaire)
+    ORDER BY v.DateOp, v.IdOpBQ
 $$;
 
 -- The bank entries that concern a member: the cheques of the member's loans (Pret.IdOpBQ), the
 -- bank entries of the member's refunds (RemboursementAvoir.IdOpBQ) and of the member's monthly
 -- deductions (RetenueDetail.IdOpBQ). FrmPersonne loads them before the loans, and its relations
--- OpBQ_Pret and OpBQ_RembAv need every such entry present. NULL: those of every member.
+-- OpBQ_Pret and OpBQ_RembAv need every such entry present. NULL: those of every member. Solde
+-- adds up the entries found only, so the select is Ps_GetOperationBanque's with this filter.
 CREATE OR REPLACE FUNCTION Ps_GetOperationBanqueAdherent(p_IdAdherent integer DEFAULT NULL)
-RETURNS TABLE (
-    IdOpBQ integer,
-    IdCompteBancaire integer,
-    NumPiece text,
-    Libelle text,
-    Debit numeric,
-    Credit numeric,
-    DateOp timestamp,
-    DateEch timestamp,
-    IdModeReglement integer,
-    IdTypeOperation integer,
-    IdTypeEcriture integer,
-    IdTypeAnalytique integer,
-    TypeAnalytique text,
-    CLettrage text,
-    DateLettrage timestamp,
-    Commentaire text,
-    Solde numeric
-)
+RETURNS SETOF V_OperationBanque
 LANGUAGE sql AS $$
-    SELECT b.IdOpBQ, b.IdCompteBancaire, b.NumPiece, b.Libelle,
-           COALESCE(b.Debit, 0), COALESCE(b.Credit, 0), b.DateOp, b.DateEch,
-           b.IdModeReglement, b.IdTypeOperation, b.IdTypeEcriture, b.IdTypeAnalytique, ta.Libelle,
-           b.CLettrage, b.DateLettrage, b.Commentaire,
-           sum(COALESCE(b.Debit, 0) - COALESCE(b.Credit, 0))
-               OVER (PARTITION BY b.IdCompteBancaire ORDER BY b.DateOp, b.IdOpBQ)
-    FROM OperationBanque b
-    LEFT JOIN TypeAnalytique ta ON ta.IdTypeAnalytique = b.IdTypeAnalytique
-    WHERE b.IdOpBQ IN (
+    SELECT v.IdOpBQ, v.IdCompteBancaire, v.NumPiece, v.Libelle, v.Debit, v.Credit, v.DateOp,
+           v.DateEch, v.IdModeReglement, v.IdTypeOperation, v.IdTypeEcriture, v.IdTypeAnalytique,
+           v.TypeAnalytique, v.CLettrage, v.DateLettrage, v.Commentaire,
+           sum(v.Solde) OVER (PARTITION BY v.IdCompteBancaire ORDER BY v.DateOp, v.IdOpBQ)
+    FROM V_OperationBanque v
+    WHERE v.IdOpBQ IN (
             SELECT p.IdOpBQ FROM Pret p
             WHERE p_IdAdherent IS NULL OR p.IdAdherent = p_IdAdherent
             UNION
@@ -88,7 +56,7 @@ LANGUAGE sql AS $$
             UNION
             SELECT rd.IdOpBQ FROM RetenueDetail rd
             WHERE p_IdAdherent IS NULL OR rd.IdAdherent = p_IdAdherent)
-    ORDER BY b.DateOp, b.IdOpBQ
+    ORDER BY v.DateOp, v.IdOpBQ
 $$;
 
 -- p_IdUtilisateur (the user writing the entry) is kept in IdUtilCreation. Returns the new row,
@@ -110,27 +78,8 @@ CREATE OR REPLACE FUNCTION Ps_AddOperationBanque(
     p_Commentaire text DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdOpBQ integer,
-    IdCompteBancaire integer,
-    NumPiece text,
-    Libelle text,
-    Debit numeric,
-    Credit numeric,
-    DateOp timestamp,
-    DateEch timestamp,
-    IdModeReglement integer,
-    IdTypeOperation integer,
-    IdTypeEcriture integer,
-    IdTypeAnalytique integer,
-    TypeAnalytique text,
-    CLettrage text,
-    DateLettrage timestamp,
-    Commentaire text,
-    Solde numeric
-)
+RETURNS SETOF V_OperationBanque
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

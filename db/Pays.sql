@@ -1,19 +1,17 @@
 -- ClPays: countries. The ISO code is stored in CodeIso; the insert sends it as @CodePays, the
--- update and the check as @CodeIso, so the select returns it under both names.
+-- update and the check as @CodeIso, so the selects (rows of V_Pays) return it under both names.
+
+CREATE OR REPLACE VIEW V_Pays AS
+    SELECT p.IdPays, p.CodeIso AS CodePays, p.CodeIso, p.NomPays
+    FROM Pays p;
 
 -- The countries; NULL id: all.
 CREATE OR REPLACE FUNCTION Ps_GetPays(p_IdPays integer DEFAULT NULL)
-RETURNS TABLE (
-    IdPays integer,
-    CodePays text,
-    CodeIso text,
-    NomPays text
-)
+RETURNS SETOF V_Pays
 LANGUAGE sql AS $$
-    SELECT p.IdPays, p.CodeIso, p.CodeIso, p.NomPays
-    FROM Pays p
-    WHERE p_IdPays IS NULL OR p.IdPays = p_IdPays
-    ORDER BY p.NomPays, p.IdPays
+    SELECT * FROM V_Pays v
+    WHERE p_IdPays IS NULL OR v.IdPays = p_IdPays
+    ORDER BY v.NomPays, v.IdPays
 $$;
 
 -- Returns the new row, with its IdPays.
@@ -21,14 +19,8 @@ CREATE OR REPLACE FUNCTION Ps_AddPays(
     p_CodePays text DEFAULT NULL,
     p_NomPays text DEFAULT NULL
 )
-RETURNS TABLE (
-    IdPays integer,
-    CodePays text,
-    CodeIso text,
-    NomPays text
-)
+RETURNS SETOF V_Pays
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

@@ -1,34 +1,24 @@
 -- ClPersonne and ClPersonneExt: persons (members, users, companies, banks, contacts,
 -- beneficiaries and contributors are all persons) and the check for a person already saved.
 
--- The persons (the columns of PrevSPDS.PersonneRow). Personne is the display name; Physique is
--- the Physique of the person's title (true when the person has no title). NULL id: everyone.
-CREATE OR REPLACE FUNCTION Ps_GetPersonne(p_IdPersonne integer DEFAULT NULL)
-RETURNS TABLE (
-    IdPersonne integer,
-    IdTitre integer,
-    IdSituationFam integer,
-    Nom text,
-    NomJeuneFille text,
-    Prenom text,
-    Prenom2 text,
-    Siret text,
-    SiteWeb text,
-    NumSS text,
-    DateNaissance timestamp,
-    LieuNaissance text,
-    Photo bytea,
-    Personne text,
-    Physique boolean
-)
-LANGUAGE sql AS $$
+-- The selects return the rows of V_Personne: the persons (the columns of PrevSPDS.PersonneRow).
+-- Personne is the display name; Physique is the Physique of the person's title (true when the
+-- person has no title).
+CREATE OR REPLACE VIEW V_Personne AS
     SELECT p.IdPersonne, p.IdTitre, p.IdSituationFam, p.Nom, p.NomJeuneFille, p.Prenom, p.Prenom2,
            p.Siret, p.SiteWeb, p.NumSS, p.DateNaissance, p.LieuNaissance, p.Photo,
-           concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom), COALESCE(t.Physique, true)
+           concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom) AS Personne,
+           COALESCE(t.Physique, true) AS Physique
     FROM Personne p
-    LEFT JOIN Titre t ON t.IdTitre = p.IdTitre
-    WHERE p_IdPersonne IS NULL OR p.IdPersonne = p_IdPersonne
-    ORDER BY p.Nom, p.Prenom, p.IdPersonne
+    LEFT JOIN Titre t ON t.IdTitre = p.IdTitre;
+
+-- NULL id: everyone.
+CREATE OR REPLACE FUNCTION Ps_GetPersonne(p_IdPersonne integer DEFAULT NULL)
+RETURNS SETOF V_Personne
+LANGUAGE sql AS $$
+    SELECT * FROM V_Personne v
+    WHERE p_IdPersonne IS NULL OR v.IdPersonne = p_IdPersonne
+    ORDER BY v.Nom, v.Prenom, v.IdPersonne
 $$;
 
 -- p_IdUtilisateur is the user making the change. Returns the new row, with its IdPersonne.
@@ -47,25 +37,8 @@ CREATE OR REPLACE FUNCTION Ps_AddPersonne(
     p_Photo bytea DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdPersonne integer,
-    IdTitre integer,
-    IdSituationFam integer,
-    Nom text,
-    NomJeuneFille text,
-    Prenom text,
-    Prenom2 text,
-    Siret text,
-    SiteWeb text,
-    NumSS text,
-    DateNaissance timestamp,
-    LieuNaissance text,
-    Photo bytea,
-    Personne text,
-    Physique boolean
-)
+RETURNS SETOF V_Personne
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

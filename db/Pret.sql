@@ -2,127 +2,44 @@
 -- lists of loans awaiting validation and running (Ps_GetPretEnAttente, Ps_GetPretEnCours) and the
 -- amount still due on a loan (Ps_GetSoldeRestantDuPret). Ps_GetNumPret is in Societe.sql.
 
--- The loans with the label of their state (EtatPret), the number of the loan they buy back
--- (NumAncienPret) and the counts of their schedule rows: all of them (NbEcheance) and the unpaid
--- ones (NbEchRestante). NULL filters mean all loans.
+-- The selects return the rows of V_Pret: the loans with the label of their state (EtatPret), the
+-- number of the loan they buy back (NumAncienPret) and the counts of their schedule rows: all of
+-- them (NbEcheance) and the unpaid ones (NbEchRestante). NULL filters mean all loans.
+CREATE OR REPLACE VIEW V_Pret AS
+    SELECT p.IdPret, p.IdAdherent, p.IdOpBQ, p.IdAncienPret, ap.Numero AS NumAncienPret,
+           p.IdEtatPret, ep.Libelle AS EtatPret, p.IdModeReglement, p.Numero, p.NbMensualite,
+           p.NbMoisReport, p.DateDemande, p.DateValidation, p.DateDebEch, p.DateDernEch, p.Montant,
+           p.MntRachat, p.Fonctionnement, p.MntAssurance, p.FraisAssurance, p.TauxInteret,
+           p.MntInteret, p.TauxInteretSup, p.MntInteretSup, p.MntEcheance, p.MntResteNet,
+           (SELECT count(*)::integer FROM Echeance e WHERE e.IdPret = p.IdPret) AS NbEcheance,
+           (SELECT count(*)::integer FROM Echeance e WHERE e.IdPret = p.IdPret AND NOT e.Solde)
+               AS NbEchRestante
+    FROM Pret p
+    LEFT JOIN Pret ap ON ap.IdPret = p.IdAncienPret
+    LEFT JOIN EtatPret ep ON ep.IdEtatPret = p.IdEtatPret;
+
 CREATE OR REPLACE FUNCTION Ps_GetPret(
     p_IdPret integer DEFAULT NULL,
     p_IdAdherent integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdPret integer,
-    IdAdherent integer,
-    IdOpBQ integer,
-    IdAncienPret integer,
-    NumAncienPret text,
-    IdEtatPret integer,
-    EtatPret text,
-    IdModeReglement integer,
-    Numero text,
-    NbMensualite integer,
-    NbMoisReport integer,
-    DateDemande timestamp,
-    DateValidation timestamp,
-    DateDebEch timestamp,
-    DateDernEch timestamp,
-    Montant numeric,
-    MntRachat numeric,
-    Fonctionnement numeric,
-    MntAssurance numeric,
-    FraisAssurance numeric,
-    TauxInteret numeric,
-    MntInteret numeric,
-    TauxInteretSup numeric,
-    MntInteretSup numeric,
-    MntEcheance numeric,
-    MntResteNet numeric,
-    NbEcheance integer,
-    NbEchRestante integer
-)
+RETURNS SETOF V_Pret
 LANGUAGE sql AS $$
-    SELECT p.IdPret, p.IdAdherent, p.IdOpBQ, p.IdAncienPret, ap.Numero, p.IdEtatPret, ep.Libelle,
-           p.IdModeReglement, p.Numero, p.NbMensualite, p.NbMoisReport, p.DateDemande,
-           p.DateValidation, p.DateDebEch, p.DateDernEch, p.Montant, p.MntRachat, p.Fonctionnement,
-           p.MntAssurance, p.FraisAssurance, p.TauxInteret, p.MntInteret, p.TauxInteretSup,
-           p.MntInteretSup, p.MntEcheance, p.MntResteNet,
-           (SELECT count(*)::integer FROM Echeance e WHERE e.IdPret = p.IdPret),
-           (SELECT count(*)::integer FROM Echeance e WHERE e.IdPret = p.IdPret AND NOT e.Solde)
-    FROM Pret p
-    LEFT JOIN Pret ap ON ap.IdPret = p.IdAncienPret
-    LEFT JOIN EtatPret ep ON ep.IdEtatPret = p.IdEtatPret
-    WHERE (p_IdPret IS NULL OR p.IdPret = p_IdPret)
-      AND (p_IdAdherent IS NULL OR p.IdAdherent = p_IdAdherent)
-    ORDER BY p.DateDemande, p.IdPret
+    SELECT * FROM V_Pret v
+    WHERE (p_IdPret IS NULL OR v.IdPret = p_IdPret)
+      AND (p_IdAdherent IS NULL OR v.IdAdherent = p_IdAdherent)
+    ORDER BY v.DateDemande, v.IdPret
 $$;
 
 -- Loans awaiting validation (state 1).
 CREATE OR REPLACE FUNCTION Ps_GetPretEnAttente(p_IdAdherent integer DEFAULT NULL)
-RETURNS TABLE (
-    IdPret integer,
-    IdAdherent integer,
-    IdOpBQ integer,
-    IdAncienPret integer,
-    NumAncienPret text,
-    IdEtatPret integer,
-    EtatPret text,
-    IdModeReglement integer,
-    Numero text,
-    NbMensualite integer,
-    NbMoisReport integer,
-    DateDemande timestamp,
-    DateValidation timestamp,
-    DateDebEch timestamp,
-    DateDernEch timestamp,
-    Montant numeric,
-    MntRachat numeric,
-    Fonctionnement numeric,
-    MntAssurance numeric,
-    FraisAssurance numeric,
-    TauxInteret numeric,
-    MntInteret numeric,
-    TauxInteretSup numeric,
-    MntInteretSup numeric,
-    MntEcheance numeric,
-    MntResteNet numeric,
-    NbEcheance integer,
-    NbEchRestante integer
-)
+RETURNS SETOF V_Pret
 LANGUAGE sql AS $$
     SELECT * FROM Ps_GetPret(p_IdAdherent => p_IdAdherent) g WHERE g.IdEtatPret = 1
 $$;
 
 -- Running loans (state 2).
 CREATE OR REPLACE FUNCTION Ps_GetPretEnCours(p_IdAdherent integer DEFAULT NULL)
-RETURNS TABLE (
-    IdPret integer,
-    IdAdherent integer,
-    IdOpBQ integer,
-    IdAncienPret integer,
-    NumAncienPret text,
-    IdEtatPret integer,
-    EtatPret text,
-    IdModeReglement integer,
-    Numero text,
-    NbMensualite integer,
-    NbMoisReport integer,
-    DateDemande timestamp,
-    DateValidation timestamp,
-    DateDebEch timestamp,
-    DateDernEch timestamp,
-    Montant numeric,
-    MntRachat numeric,
-    Fonctionnement numeric,
-    MntAssurance numeric,
-    FraisAssurance numeric,
-    TauxInteret numeric,
-    MntInteret numeric,
-    TauxInteretSup numeric,
-    MntInteretSup numeric,
-    MntEcheance numeric,
-    MntResteNet numeric,
-    NbEcheance integer,
-    NbEchRestante integer
-)
+RETURNS SETOF V_Pret
 LANGUAGE sql AS $$
     SELECT * FROM Ps_GetPret(p_IdAdherent => p_IdAdherent) g WHERE g.IdEtatPret = 2
 $$;
@@ -154,38 +71,8 @@ CREATE OR REPLACE FUNCTION Ps_AddPret(
     p_MntResteNet numeric DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdPret integer,
-    IdAdherent integer,
-    IdOpBQ integer,
-    IdAncienPret integer,
-    NumAncienPret text,
-    IdEtatPret integer,
-    EtatPret text,
-    IdModeReglement integer,
-    Numero text,
-    NbMensualite integer,
-    NbMoisReport integer,
-    DateDemande timestamp,
-    DateValidation timestamp,
-    DateDebEch timestamp,
-    DateDernEch timestamp,
-    Montant numeric,
-    MntRachat numeric,
-    Fonctionnement numeric,
-    MntAssurance numeric,
-    FraisAssurance numeric,
-    TauxInteret numeric,
-    MntInteret numeric,
-    TauxInteretSup numeric,
-    MntInteretSup numeric,
-    MntEcheance numeric,
-    MntResteNet numeric,
-    NbEcheance integer,
-    NbEchRestante integer
-)
+RETURNS SETOF V_Pret
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

@@ -2,40 +2,29 @@
 -- member entry (IdOperation), the fee entry (IdFrais) and the bank entry (IdOpBQ) first, then the
 -- refund that points to them; FrmSoldePret records type 4 (a loan paid off from the credit).
 --
--- The select adds TypeRemb (label), Montant (the debit of the refund entry) and Frais (the debit
--- of the fee entry, 0 without one), for the receipt that FrmRapport prints.
+-- The selects return the rows of V_RemboursementAvoir: the refund with TypeRemb (label), Montant
+-- (the debit of the refund entry) and Frais (the debit of the fee entry, 0 without one), for the
+-- receipt that FrmRapport prints.
+CREATE OR REPLACE VIEW V_RemboursementAvoir AS
+    SELECT r.IdRembAvoir, r.IdAdherent, r.IdTypeRemb, t.Libelle AS TypeRemb, r.DateRemb,
+           r.AvoirAdherent, r.IdOperation, r.IdOpBQ, r.IdFrais, r.IdEcheance, r.NumRembAv,
+           COALESCE(o.Debit, 0) AS Montant, COALESCE(f.Debit, 0) AS Frais
+    FROM RemboursementAvoir r
+    LEFT JOIN TypeRemboursement t ON t.IdTypeRemb = r.IdTypeRemb
+    LEFT JOIN Operation o ON o.IdOperation = r.IdOperation
+    LEFT JOIN Operation f ON f.IdOperation = r.IdFrais;
 
 -- One refund (p_IdRembAvoir), a member's refunds (p_IdAdherent), or all.
 CREATE OR REPLACE FUNCTION Ps_GetRemboursementAvoir(
     p_IdRembAvoir integer DEFAULT NULL,
     p_IdAdherent integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdRembAvoir integer,
-    IdAdherent integer,
-    IdTypeRemb integer,
-    TypeRemb text,
-    DateRemb timestamp,
-    AvoirAdherent numeric,
-    IdOperation integer,
-    IdOpBQ integer,
-    IdFrais integer,
-    IdEcheance integer,
-    NumRembAv text,
-    Montant numeric,
-    Frais numeric
-)
+RETURNS SETOF V_RemboursementAvoir
 LANGUAGE sql AS $$
-    SELECT r.IdRembAvoir, r.IdAdherent, r.IdTypeRemb, t.Libelle, r.DateRemb, r.AvoirAdherent,
-           r.IdOperation, r.IdOpBQ, r.IdFrais, r.IdEcheance, r.NumRembAv,
-           COALESCE(o.Debit, 0), COALESCE(f.Debit, 0)
-    FROM RemboursementAvoir r
-    LEFT JOIN TypeRemboursement t ON t.IdTypeRemb = r.IdTypeRemb
-    LEFT JOIN Operation o ON o.IdOperation = r.IdOperation
-    LEFT JOIN Operation f ON f.IdOperation = r.IdFrais
-    WHERE (p_IdRembAvoir IS NULL OR r.IdRembAvoir = p_IdRembAvoir)
-      AND (p_IdAdherent IS NULL OR r.IdAdherent = p_IdAdherent)
-    ORDER BY r.DateRemb, r.IdRembAvoir
+    SELECT * FROM V_RemboursementAvoir v
+    WHERE (p_IdRembAvoir IS NULL OR v.IdRembAvoir = p_IdRembAvoir)
+      AND (p_IdAdherent IS NULL OR v.IdAdherent = p_IdAdherent)
+    ORDER BY v.DateRemb, v.IdRembAvoir
 $$;
 
 -- Returns the new row, with its IdRembAvoir.
@@ -51,23 +40,8 @@ CREATE OR REPLACE FUNCTION Ps_AddRemboursementAvoir(
     p_NumRembAv text DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdRembAvoir integer,
-    IdAdherent integer,
-    IdTypeRemb integer,
-    TypeRemb text,
-    DateRemb timestamp,
-    AvoirAdherent numeric,
-    IdOperation integer,
-    IdOpBQ integer,
-    IdFrais integer,
-    IdEcheance integer,
-    NumRembAv text,
-    Montant numeric,
-    Frais numeric
-)
+RETURNS SETOF V_RemboursementAvoir
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

@@ -1,12 +1,11 @@
 -- ClRetenue: the batches of monthly deductions (Ps_GetRetenue, Ps_AddRetenue, Ps_DelRetenue) and the
 -- last month deducted (Ps_GetMaxDateRetenue). A batch's lines are in RetenueDetail.
 
--- NULL means all batches.
+-- The rows of the table Retenue as they are; NULL means all batches.
 CREATE OR REPLACE FUNCTION Ps_GetRetenue(p_IdRetenue integer DEFAULT NULL)
-RETURNS TABLE (IdRetenue integer, DateRetenue timestamp, MoisRetenue timestamp)
+RETURNS SETOF Retenue
 LANGUAGE sql AS $$
-    SELECT r.IdRetenue, r.DateRetenue, r.MoisRetenue
-    FROM Retenue r
+    SELECT * FROM Retenue r
     WHERE p_IdRetenue IS NULL OR r.IdRetenue = p_IdRetenue
     ORDER BY r.MoisRetenue, r.IdRetenue
 $$;
@@ -17,9 +16,8 @@ CREATE OR REPLACE FUNCTION Ps_AddRetenue(
     p_MoisRetenue timestamp DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (IdRetenue integer, DateRetenue timestamp, MoisRetenue timestamp)
+RETURNS SETOF Retenue
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

@@ -4,32 +4,14 @@
 -- with IdEcheance): MntInf is what is deducted from the pay, MntCHQ what is paid otherwise, the Reel
 -- columns what was actually received.
 
--- NULL filters mean all lines.
+-- The rows of the table RetenueDetail as they are; NULL filters mean all lines.
 CREATE OR REPLACE FUNCTION Ps_GetRetenueDetail(
     p_IdRetenue integer DEFAULT NULL,
     p_IdRetDetail integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdRetDetail integer,
-    IdRetenue integer,
-    IdAdherent integer,
-    IdTypeOperation integer,
-    IdOpBQ integer,
-    IdEtatRetenue integer,
-    IdModeReglement integer,
-    IdEcheance integer,
-    IdCotisant integer,
-    DateMVT timestamp,
-    MntInf numeric,
-    MntInfReel numeric,
-    MntCHQ numeric,
-    MntCHQReel numeric
-)
+RETURNS SETOF RetenueDetail
 LANGUAGE sql AS $$
-    SELECT d.IdRetDetail, d.IdRetenue, d.IdAdherent, d.IdTypeOperation, d.IdOpBQ, d.IdEtatRetenue,
-           d.IdModeReglement, d.IdEcheance, d.IdCotisant, d.DateMVT, d.MntInf, d.MntInfReel, d.MntCHQ,
-           d.MntCHQReel
-    FROM RetenueDetail d
+    SELECT * FROM RetenueDetail d
     WHERE (p_IdRetenue IS NULL OR d.IdRetenue = p_IdRetenue)
       AND (p_IdRetDetail IS NULL OR d.IdRetDetail = p_IdRetDetail)
     ORDER BY d.IdRetenue, d.IdAdherent, d.IdTypeOperation, d.IdRetDetail
@@ -52,24 +34,8 @@ CREATE OR REPLACE FUNCTION Ps_AddRetenueDetail(
     p_MntCHQReel numeric DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdRetDetail integer,
-    IdRetenue integer,
-    IdAdherent integer,
-    IdTypeOperation integer,
-    IdOpBQ integer,
-    IdEtatRetenue integer,
-    IdModeReglement integer,
-    IdEcheance integer,
-    IdCotisant integer,
-    DateMVT timestamp,
-    MntInf numeric,
-    MntInfReel numeric,
-    MntCHQ numeric,
-    MntCHQReel numeric
-)
+RETURNS SETOF RetenueDetail
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN
@@ -92,34 +58,14 @@ LANGUAGE sql AS $$
     DELETE FROM RetenueDetail WHERE IdRetDetail = p_IdRetDetail;
 $$;
 
--- A batch summed up by member, in the columns of Ps_GetRetenueMensuelResume (the listing that
--- FrmTraitementFCR exports): the amounts asked (MntInf, MntCHQ) by kind, and the member's loan
--- (number, first and last instalment) through IdEcheance. A line does not name its retirement
--- contract: a retirement line counts as external FCR (MntFCRExt*) when the member's contracts for
--- that payer, leaving out those still awaiting (state 1), include an external one (type 2) and no
--- FCR one (type 1). NULL means all batches (one row per batch and member).
+-- A batch summed up by member, in the columns of Ps_GetRetenueMensuelResume (T_RetenueResume, the
+-- listing that FrmTraitementFCR exports): the amounts asked (MntInf, MntCHQ) by kind, and the
+-- member's loan (number, first and last instalment) through IdEcheance. A line does not name its
+-- retirement contract: a retirement line counts as external FCR (MntFCRExt*) when the member's
+-- contracts for that payer, leaving out those still awaiting (state 1), include an external one
+-- (type 2) and no FCR one (type 1). NULL means all batches (one row per batch and member).
 CREATE OR REPLACE FUNCTION Ps_GetRetenueDetailResume(p_IdRetenue integer DEFAULT NULL)
-RETURNS TABLE (
-    IdAdherent integer,
-    DateNaissance timestamp,
-    Code text,
-    Nom text,
-    Prenom text,
-    DateMVT timestamp,
-    MntTTInf numeric,
-    MntTTCHQ numeric,
-    MntPSPInf numeric,
-    MntPSPCHQ numeric,
-    MntFCRInf numeric,
-    MntFCRCHQ numeric,
-    MntPretInf numeric,
-    MntPretCHQ numeric,
-    NumPret text,
-    DateDebPret timestamp,
-    DateFinPret timestamp,
-    MntFCRExtInf numeric,
-    MntFCRExtCHQ numeric
-)
+RETURNS SETOF T_RetenueResume
 LANGUAGE sql AS $$
     WITH l AS (
         SELECT d.IdRetenue, d.IdAdherent, d.IdTypeOperation, d.IdEcheance, d.DateMVT,

@@ -12,28 +12,12 @@
 -- An amount in mode 6 (Échéance, the automatic deduction; also when no mode is set) is deducted from
 -- the pay (MntInf); in any other mode it is paid by the member (MntCHQ). Credit holds the amount
 -- (DateOp, Libelle, Debit, Credit, ModeReglement, TypeOperation are FrmDetailRetenue's columns).
+-- The lines are of type T_RetenueMensuel (schema.sql).
 CREATE OR REPLACE FUNCTION Ps_GetRetenueMensuel(
     p_IdAdherent integer DEFAULT NULL,
     p_DateTraitement timestamp DEFAULT NULL
 )
-RETURNS TABLE (
-    IdAdherent integer,
-    Code text,
-    Adherent text,
-    IdTypeOperation integer,
-    TypeOperation text,
-    IdTypeRetraiteFCR integer,
-    IdModeReglement integer,
-    ModeReglement text,
-    IdEcheance integer,
-    IdCotisant integer,
-    DateOp timestamp,
-    Libelle text,
-    Debit numeric,
-    Credit numeric,
-    MntInf numeric,
-    MntCHQ numeric
-)
+RETURNS SETOF T_RetenueMensuel
 LANGUAGE sql AS $$
     WITH m AS (
         SELECT date_trunc('month', COALESCE(p_DateTraitement, localtimestamp(0))) AS Deb,

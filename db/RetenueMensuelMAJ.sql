@@ -2,24 +2,7 @@
 -- Ps_GetRetenueMensuel, as they stand today, for the month after the last batch (Ps_GetMaxDateRetenue),
 -- or for the current month when no batch exists yet.
 CREATE OR REPLACE FUNCTION Ps_GetRetenueMensuelMAJResume(p_IdAdherent integer DEFAULT NULL)
-RETURNS TABLE (
-    IdAdherent integer,
-    Code text,
-    Adherent text,
-    IdTypeOperation integer,
-    TypeOperation text,
-    IdTypeRetraiteFCR integer,
-    IdModeReglement integer,
-    ModeReglement text,
-    IdEcheance integer,
-    IdCotisant integer,
-    DateOp timestamp,
-    Libelle text,
-    Debit numeric,
-    Credit numeric,
-    MntInf numeric,
-    MntCHQ numeric
-)
+RETURNS SETOF T_RetenueMensuel
 LANGUAGE sql AS $$
     SELECT g.*
     FROM (SELECT COALESCE(date_trunc('month', max(r.MoisRetenue)) + interval '1 month',

@@ -1,32 +1,13 @@
 -- ClRetenueMensuelResume: the deductions of a month summed up by member (Ps_GetRetenueMensuelResume),
 -- from the lines of Ps_GetRetenueMensuel: totals (MntTT*) and amounts by kind, deducted from the pay
 -- (*Inf) or paid otherwise (*CHQ), FCR and external FCR apart, and the loan (number, first and last
--- instalment) of the loan lines. These are the columns of FrmTraitementFCR's listing.
+-- instalment) of the loan lines. These are the columns of FrmTraitementFCR's listing (type
+-- T_RetenueResume, schema.sql).
 CREATE OR REPLACE FUNCTION Ps_GetRetenueMensuelResume(
     p_IdAdherent integer DEFAULT NULL,
     p_DateTraitement timestamp DEFAULT NULL
 )
-RETURNS TABLE (
-    IdAdherent integer,
-    DateNaissance timestamp,
-    Code text,
-    Nom text,
-    Prenom text,
-    DateMVT timestamp,
-    MntTTInf numeric,
-    MntTTCHQ numeric,
-    MntPSPInf numeric,
-    MntPSPCHQ numeric,
-    MntFCRInf numeric,
-    MntFCRCHQ numeric,
-    MntPretInf numeric,
-    MntPretCHQ numeric,
-    NumPret text,
-    DateDebPret timestamp,
-    DateFinPret timestamp,
-    MntFCRExtInf numeric,
-    MntFCRExtCHQ numeric
-)
+RETURNS SETOF T_RetenueResume
 LANGUAGE sql AS $$
     SELECT l.IdAdherent, pe.DateNaissance, a.Code, pe.Nom, pe.Prenom, max(l.DateOp),
            sum(l.MntInf), sum(l.MntCHQ),

@@ -2,58 +2,36 @@
 -- Ps_AddRetraiteFCR, Ps_UpdRetraiteFCR, Ps_DelRetraiteFCR) and the contracts not yet applied
 -- (Ps_GetRetraitFCREnAttente).
 
--- The contracts with the labels of their kind and state and the display name of the person who
--- pays them (Cotisant, "Prenom Nom" of IdCotisant). NULL filters mean all contracts.
+-- The selects return the rows of V_RetraiteFCR: the contracts with the labels of their kind and
+-- state and the display name of the person who pays them (Cotisant, "Prenom Nom" of IdCotisant).
+-- NULL filters mean all contracts.
+CREATE OR REPLACE VIEW V_RetraiteFCR AS
+    SELECT c.IdRetraiteFCR, c.IdAdherent, c.IdCotisant,
+           CASE WHEN c.IdCotisant IS NOT NULL THEN concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom) END
+               AS Cotisant,
+           c.IdTypeRetraiteFCR, t.Libelle AS TypeRetraiteFCR, c.IdEtatRetraiteFCR,
+           e.Libelle AS EtatRetraiteFCR, c.IdModeReglement, c.DateSouscription, c.DateApplication,
+           c.NumContrat, c.MntCotisation
+    FROM RetraiteFCR c
+    LEFT JOIN Personne p ON p.IdPersonne = c.IdCotisant
+    LEFT JOIN TypeRetraiteFCR t ON t.IdTypeRetraiteFCR = c.IdTypeRetraiteFCR
+    LEFT JOIN EtatRetraiteFCR e ON e.IdEtatRetraiteFCR = c.IdEtatRetraiteFCR;
+
 CREATE OR REPLACE FUNCTION Ps_GetRetraiteFCR(
     p_IdRetraiteFCR integer DEFAULT NULL,
     p_IdAdherent integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdRetraiteFCR integer,
-    IdAdherent integer,
-    IdCotisant integer,
-    Cotisant text,
-    IdTypeRetraiteFCR integer,
-    TypeRetraiteFCR text,
-    IdEtatRetraiteFCR integer,
-    EtatRetraiteFCR text,
-    IdModeReglement integer,
-    DateSouscription timestamp,
-    DateApplication timestamp,
-    NumContrat text,
-    MntCotisation numeric
-)
+RETURNS SETOF V_RetraiteFCR
 LANGUAGE sql AS $$
-    SELECT c.IdRetraiteFCR, c.IdAdherent, c.IdCotisant,
-           CASE WHEN c.IdCotisant IS NOT NULL THEN concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom) END,
-           c.IdTypeRetraiteFCR, t.Libelle, c.IdEtatRetraiteFCR, e.Libelle, c.IdModeReglement,
-           c.DateSouscription, c.DateApplication, c.NumContrat, c.MntCotisation
-    FROM RetraiteFCR c
-    LEFT JOIN Personne p ON p.IdPersonne = c.IdCotisant
-    LEFT JOIN TypeRetraiteFCR t ON t.IdTypeRetraiteFCR = c.IdTypeRetraiteFCR
-    LEFT JOIN EtatRetraiteFCR e ON e.IdEtatRetraiteFCR = c.IdEtatRetraiteFCR
-    WHERE (p_IdRetraiteFCR IS NULL OR c.IdRetraiteFCR = p_IdRetraiteFCR)
-      AND (p_IdAdherent IS NULL OR c.IdAdherent = p_IdAdherent)
-    ORDER BY c.DateSouscription, c.IdRetraiteFCR
+    SELECT * FROM V_RetraiteFCR v
+    WHERE (p_IdRetraiteFCR IS NULL OR v.IdRetraiteFCR = p_IdRetraiteFCR)
+      AND (p_IdAdherent IS NULL OR v.IdAdherent = p_IdAdherent)
+    ORDER BY v.DateSouscription, v.IdRetraiteFCR
 $$;
 
 -- Contracts not yet applied: awaiting (state 1) or whose application date is still to come.
 CREATE OR REPLACE FUNCTION Ps_GetRetraitFCREnAttente(p_IdAdherent integer DEFAULT NULL)
-RETURNS TABLE (
-    IdRetraiteFCR integer,
-    IdAdherent integer,
-    IdCotisant integer,
-    Cotisant text,
-    IdTypeRetraiteFCR integer,
-    TypeRetraiteFCR text,
-    IdEtatRetraiteFCR integer,
-    EtatRetraiteFCR text,
-    IdModeReglement integer,
-    DateSouscription timestamp,
-    DateApplication timestamp,
-    NumContrat text,
-    MntCotisation numeric
-)
+RETURNS SETOF V_RetraiteFCR
 LANGUAGE sql AS $$
     SELECT * FROM Ps_GetRetraiteFCR(p_IdAdherent => p_IdAdherent) g
     WHERE g.IdEtatRetraiteFCR = 1 OR g.DateApplication::date > current_date
@@ -72,23 +50,8 @@ CREATE OR REPLACE FUNCTION Ps_AddRetraiteFCR(
     p_MntCotisation numeric DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdRetraiteFCR integer,
-    IdAdherent integer,
-    IdCotisant integer,
-    Cotisant text,
-    IdTypeRetraiteFCR integer,
-    TypeRetraiteFCR text,
-    IdEtatRetraiteFCR integer,
-    EtatRetraiteFCR text,
-    IdModeReglement integer,
-    DateSouscription timestamp,
-    DateApplication timestamp,
-    NumContrat text,
-    MntCotisation numeric
-)
+RETURNS SETOF V_RetraiteFCR
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

@@ -2,50 +2,11 @@
 -- numbering readers that take the company id (Ps_GetNumAdherent from ClAdherent.GetNextNum,
 -- Ps_GetNumPret from ClPret.GetNumPret).
 
--- The settings, with the company's name and the banks of its two accounts
--- (Program.InfoSociete reads Nom, BanqueRetenue, BanqueCHQPret).
-CREATE OR REPLACE FUNCTION Ps_GetSociete()
-RETURNS TABLE (
-    IdSociete integer,
-    IdPersonne integer,
-    Nom text,
-    IdCBRetenue integer,
-    BanqueRetenue text,
-    IdCBCHQPret integer,
-    BanqueCHQPret text,
-    SrvSMTP text,
-    LoginSMTP text,
-    PwdSMTP text,
-    PortSMTP integer,
-    CptAdherent boolean,
-    NumAdherent integer,
-    PrefixNumAdherent text,
-    CptPret boolean,
-    PrefixNumPret text,
-    NumPret integer,
-    CptNumRembAv boolean,
-    PrefixNumRembAv text,
-    NumRembAv integer,
-    PSPMntContribution numeric,
-    PSP1ErMise numeric,
-    PSPTauxInteret numeric,
-    PSPFraisFct numeric,
-    PSPCotisMin numeric,
-    PSPCotisMax numeric,
-    PretTxIntNormal numeric,
-    PretTxIntSupp numeric,
-    PretTaxeAss numeric,
-    PretFraisFct numeric,
-    FraisRembPretAvoir numeric,
-    FraisRembMutation numeric,
-    FraisRembDemExc numeric,
-    FraisRembPartielPSP1 numeric,
-    FraisRembPartielPSP2 numeric,
-    FraisFct numeric
-)
-LANGUAGE sql AS $$
+-- The selects return the rows of V_Societe: the settings, with the company's name and the banks
+-- of its two accounts (Program.InfoSociete reads Nom, BanqueRetenue, BanqueCHQPret).
+CREATE OR REPLACE VIEW V_Societe AS
     SELECT s.IdSociete, s.IdPersonne, p.Nom,
-           s.IdCBRetenue, cbr.Banque, s.IdCBCHQPret, cbp.Banque,
+           s.IdCBRetenue, cbr.Banque AS BanqueRetenue, s.IdCBCHQPret, cbp.Banque AS BanqueCHQPret,
            s.SrvSMTP, s.LoginSMTP, s.PwdSMTP, s.PortSMTP,
            s.CptAdherent, s.NumAdherent, s.PrefixNumAdherent,
            s.CptPret, s.PrefixNumPret, s.NumPret,
@@ -57,8 +18,12 @@ LANGUAGE sql AS $$
     FROM Societe s
     LEFT JOIN Personne p ON p.IdPersonne = s.IdPersonne
     LEFT JOIN CompteBancaire cbr ON cbr.IdCompteBancaire = s.IdCBRetenue
-    LEFT JOIN CompteBancaire cbp ON cbp.IdCompteBancaire = s.IdCBCHQPret
-    ORDER BY s.IdSociete
+    LEFT JOIN CompteBancaire cbp ON cbp.IdCompteBancaire = s.IdCBCHQPret;
+
+CREATE OR REPLACE FUNCTION Ps_GetSociete()
+RETURNS SETOF V_Societe
+LANGUAGE sql AS $$
+    SELECT * FROM V_Societe v ORDER BY v.IdSociete
 $$;
 
 -- The insert names the SMTP server @SvrSMTP (the update and the forms say SrvSMTP); both fill
@@ -98,46 +63,8 @@ CREATE OR REPLACE FUNCTION Ps_AddSociete(
     p_FraisFct numeric DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdSociete integer,
-    IdPersonne integer,
-    Nom text,
-    IdCBRetenue integer,
-    BanqueRetenue text,
-    IdCBCHQPret integer,
-    BanqueCHQPret text,
-    SrvSMTP text,
-    LoginSMTP text,
-    PwdSMTP text,
-    PortSMTP integer,
-    CptAdherent boolean,
-    NumAdherent integer,
-    PrefixNumAdherent text,
-    CptPret boolean,
-    PrefixNumPret text,
-    NumPret integer,
-    CptNumRembAv boolean,
-    PrefixNumRembAv text,
-    NumRembAv integer,
-    PSPMntContribution numeric,
-    PSP1ErMise numeric,
-    PSPTauxInteret numeric,
-    PSPFraisFct numeric,
-    PSPCotisMin numeric,
-    PSPCotisMax numeric,
-    PretTxIntNormal numeric,
-    PretTxIntSupp numeric,
-    PretTaxeAss numeric,
-    PretFraisFct numeric,
-    FraisRembPretAvoir numeric,
-    FraisRembMutation numeric,
-    FraisRembDemExc numeric,
-    FraisRembPartielPSP1 numeric,
-    FraisRembPartielPSP2 numeric,
-    FraisFct numeric
-)
+RETURNS SETOF V_Societe
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

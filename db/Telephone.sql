@@ -1,26 +1,22 @@
 -- ClTelephone and ClTelephoneExt: a person's phone numbers.
 
+-- The selects return the rows of V_Telephone: the phone, with TypeTel the label of IdTypeTel.
+CREATE OR REPLACE VIEW V_Telephone AS
+    SELECT t.IdTelephone, t.IdPersonne, t.IdTypeTel, tt.Libelle AS TypeTel, t.Numero, t.Actif
+    FROM Telephone t
+    LEFT JOIN TypeTelephone tt ON tt.IdTypeTel = t.IdTypeTel;
+
 -- The phones of a person (p_IdPersonne) or one phone (p_IdTelephone); NULL filters are open.
--- TypeTel is the label of IdTypeTel.
 CREATE OR REPLACE FUNCTION Ps_GetTelephone(
     p_IdTelephone integer DEFAULT NULL,
     p_IdPersonne integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdTelephone integer,
-    IdPersonne integer,
-    IdTypeTel integer,
-    TypeTel text,
-    Numero text,
-    Actif boolean
-)
+RETURNS SETOF V_Telephone
 LANGUAGE sql AS $$
-    SELECT t.IdTelephone, t.IdPersonne, t.IdTypeTel, tt.Libelle, t.Numero, t.Actif
-    FROM Telephone t
-    LEFT JOIN TypeTelephone tt ON tt.IdTypeTel = t.IdTypeTel
-    WHERE (p_IdTelephone IS NULL OR t.IdTelephone = p_IdTelephone)
-      AND (p_IdPersonne IS NULL OR t.IdPersonne = p_IdPersonne)
-    ORDER BY t.IdPersonne, t.IdTelephone
+    SELECT * FROM V_Telephone v
+    WHERE (p_IdTelephone IS NULL OR v.IdTelephone = p_IdTelephone)
+      AND (p_IdPersonne IS NULL OR v.IdPersonne = p_IdPersonne)
+    ORDER BY v.IdPersonne, v.IdTelephone
 $$;
 
 -- Returns the new row, with its IdTelephone.
@@ -31,16 +27,8 @@ CREATE OR REPLACE FUNCTION Ps_AddTelephone(
     p_Actif boolean DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdTelephone integer,
-    IdPersonne integer,
-    IdTypeTel integer,
-    TypeTel text,
-    Numero text,
-    Actif boolean
-)
+RETURNS SETOF V_Telephone
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

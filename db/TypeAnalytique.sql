@@ -1,17 +1,11 @@
 -- ClTypeAnalytique: the analytic types of bank entries, the duplicate-label check and the check
--- before deleting a type.
+-- before deleting a type. The selects return the rows of the table TypeAnalytique as they are.
 
 -- One type, or all when p_IdTypeAnalytique is NULL, by label.
 CREATE OR REPLACE FUNCTION Ps_GetTypeAnalytique(p_IdTypeAnalytique integer DEFAULT NULL)
-RETURNS TABLE (
-    IdTypeAnalytique integer,
-    Libelle text,
-    NumCompte text,
-    Commentaire text
-)
+RETURNS SETOF TypeAnalytique
 LANGUAGE sql AS $$
-    SELECT t.IdTypeAnalytique, t.Libelle, t.NumCompte, t.Commentaire
-    FROM TypeAnalytique t
+    SELECT * FROM TypeAnalytique t
     WHERE p_IdTypeAnalytique IS NULL OR t.IdTypeAnalytique = p_IdTypeAnalytique
     ORDER BY t.Libelle, t.IdTypeAnalytique
 $$;
@@ -23,17 +17,11 @@ CREATE OR REPLACE FUNCTION Ps_AddTypeAnalytique(
     p_Commentaire text DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdTypeAnalytique integer,
-    Libelle text,
-    NumCompte text,
-    Commentaire text
-)
+RETURNS SETOF TypeAnalytique
 LANGUAGE sql AS $$
     INSERT INTO TypeAnalytique (Libelle, NumCompte, Commentaire)
     VALUES (p_Libelle, p_NumCompte, p_Commentaire)
-    RETURNING TypeAnalytique.IdTypeAnalytique, TypeAnalytique.Libelle, TypeAnalytique.NumCompte,
-              TypeAnalytique.Commentaire
+    RETURNING *
 $$;
 
 CREATE OR REPLACE FUNCTION Ps_UpdTypeAnalytique(

@@ -1,13 +1,9 @@
--- ClTypeEcriture: the entry types.
+-- ClTypeEcriture: the entry types (the rows of the table TypeEcriture as they are).
 
 CREATE OR REPLACE FUNCTION Ps_GetTypeEcriture()
-RETURNS TABLE (
-    IdTypeEcriture integer,
-    Libelle text
-)
+RETURNS SETOF TypeEcriture
 LANGUAGE sql AS $$
-    SELECT t.IdTypeEcriture, t.Libelle
-    FROM TypeEcriture t
+    SELECT * FROM TypeEcriture t
     ORDER BY t.IdTypeEcriture
 $$;
 
@@ -16,13 +12,10 @@ CREATE OR REPLACE FUNCTION Ps_AddTypeEcriture(
     p_Libelle text DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdTypeEcriture integer,
-    Libelle text
-)
+RETURNS SETOF TypeEcriture
 LANGUAGE sql AS $$
     INSERT INTO TypeEcriture (Libelle) VALUES (p_Libelle)
-    RETURNING TypeEcriture.IdTypeEcriture, TypeEcriture.Libelle
+    RETURNING *
 $$;
 
 CREATE OR REPLACE FUNCTION Ps_UpdTypeEcriture(

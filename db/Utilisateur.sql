@@ -1,45 +1,30 @@
 -- ClUtilisateur: user accounts (a user is a Personne) and the login, password and deletion checks.
 
--- The users with their person's details (the columns of PrevSPDS.UtilisateurRow).
--- Utilisateur is the display name, as FrmPersonne builds it: "Prenom Nom", or Nom alone.
+-- The selects return the rows of V_Utilisateur: the users with their person's details (the
+-- columns of PrevSPDS.UtilisateurRow). Utilisateur is the display name, as FrmPersonne builds it:
+-- "Prenom Nom", or Nom alone.
+CREATE OR REPLACE VIEW V_Utilisateur AS
+    SELECT u.IdUtilisateur, u.IdPersonne, p.IdTitre, t.Libelle AS Titre, t.Physique,
+           p.IdSituationFam, sf.Libelle AS SituationFam, p.Nom, p.Prenom, p.Prenom2,
+           concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom) AS Utilisateur, p.NomJeuneFille,
+           u.IdTypeUtil, tu.Libelle AS TypeUtil, u.Login, u.Pwd, u.Actif, u.AdminNORVAVAN
+    FROM Utilisateur u
+    LEFT JOIN Personne p ON p.IdPersonne = u.IdPersonne
+    LEFT JOIN Titre t ON t.IdTitre = p.IdTitre
+    LEFT JOIN SituationFamiliale sf ON sf.IdSituationFam = p.IdSituationFam
+    LEFT JOIN TypeUtilisateur tu ON tu.IdTypeUtil = u.IdTypeUtil;
+
 -- p_Actif comes as text ('1'/'0'; any PostgreSQL boolean spelling works); NULL means all users.
 CREATE OR REPLACE FUNCTION Ps_GetUtilisateur(
     p_IdUtilisateur integer DEFAULT NULL,
     p_Actif text DEFAULT NULL
 )
-RETURNS TABLE (
-    IdUtilisateur integer,
-    IdPersonne integer,
-    IdTitre integer,
-    Titre text,
-    Physique boolean,
-    IdSituationFam integer,
-    SituationFam text,
-    Nom text,
-    Prenom text,
-    Prenom2 text,
-    Utilisateur text,
-    NomJeuneFille text,
-    IdTypeUtil integer,
-    TypeUtil text,
-    Login text,
-    Pwd text,
-    Actif boolean,
-    AdminNORVAVAN boolean
-)
+RETURNS SETOF V_Utilisateur
 LANGUAGE sql AS $$
-    SELECT u.IdUtilisateur, u.IdPersonne, p.IdTitre, t.Libelle, t.Physique,
-           p.IdSituationFam, sf.Libelle, p.Nom, p.Prenom, p.Prenom2,
-           concat_ws(' ', NULLIF(p.Prenom, ''), p.Nom), p.NomJeuneFille,
-           u.IdTypeUtil, tu.Libelle, u.Login, u.Pwd, u.Actif, u.AdminNORVAVAN
-    FROM Utilisateur u
-    LEFT JOIN Personne p ON p.IdPersonne = u.IdPersonne
-    LEFT JOIN Titre t ON t.IdTitre = p.IdTitre
-    LEFT JOIN SituationFamiliale sf ON sf.IdSituationFam = p.IdSituationFam
-    LEFT JOIN TypeUtilisateur tu ON tu.IdTypeUtil = u.IdTypeUtil
-    WHERE (p_IdUtilisateur IS NULL OR u.IdUtilisateur = p_IdUtilisateur)
-      AND (p_Actif IS NULL OR u.Actif = p_Actif::boolean)
-    ORDER BY p.Nom, p.Prenom, u.IdUtilisateur
+    SELECT * FROM V_Utilisateur v
+    WHERE (p_IdUtilisateur IS NULL OR v.IdUtilisateur = p_IdUtilisateur)
+      AND (p_Actif IS NULL OR v.Actif = p_Actif::boolean)
+    ORDER BY v.Nom, v.Prenom, v.IdUtilisateur
 $$;
 
 -- p_IdUtilisateur is the user making the change. Returns the new row, with its IdUtilisateur.
@@ -51,28 +36,8 @@ CREATE OR REPLACE FUNCTION Ps_AddUtilisateur(
     p_Actif boolean DEFAULT NULL,
     p_IdUtilisateur integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdUtilisateur integer,
-    IdPersonne integer,
-    IdTitre integer,
-    Titre text,
-    Physique boolean,
-    IdSituationFam integer,
-    SituationFam text,
-    Nom text,
-    Prenom text,
-    Prenom2 text,
-    Utilisateur text,
-    NomJeuneFille text,
-    IdTypeUtil integer,
-    TypeUtil text,
-    Login text,
-    Pwd text,
-    Actif boolean,
-    AdminNORVAVAN boolean
-)
+RETURNS SETOF V_Utilisateur
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN
@@ -146,26 +111,7 @@ CREATE OR REPLACE FUNCTION Ps_VerifPwd(
     p_Login text DEFAULT NULL,
     p_Pwd text DEFAULT NULL
 )
-RETURNS TABLE (
-    IdUtilisateur integer,
-    IdPersonne integer,
-    IdTitre integer,
-    Titre text,
-    Physique boolean,
-    IdSituationFam integer,
-    SituationFam text,
-    Nom text,
-    Prenom text,
-    Prenom2 text,
-    Utilisateur text,
-    NomJeuneFille text,
-    IdTypeUtil integer,
-    TypeUtil text,
-    Login text,
-    Pwd text,
-    Actif boolean,
-    AdminNORVAVAN boolean
-)
+RETURNS SETOF V_Utilisateur
 LANGUAGE sql AS $$
     SELECT g.*
     FROM Ps_GetUtilisateur(p_Actif => '1') g

@@ -1,20 +1,19 @@
 -- ClVille: cities (a city belongs to a department, a department to a country).
 
+-- Ps_GetVille and Ps_AddVille return the rows of V_Ville: the city with its department's name.
+CREATE OR REPLACE VIEW V_Ville AS
+    SELECT v.IdVille, v.NomVille, v.IdDepartement, d.NomDepartement
+    FROM Ville v
+    LEFT JOIN Departement d ON d.IdDepartement = v.IdDepartement;
+
 -- The cities of a department (p_IdDepartement) or one city (p_IdVille); NULL filters are open.
 CREATE OR REPLACE FUNCTION Ps_GetVille(
     p_IdDepartement integer DEFAULT NULL,
     p_IdVille integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdVille integer,
-    NomVille text,
-    IdDepartement integer,
-    NomDepartement text
-)
+RETURNS SETOF V_Ville
 LANGUAGE sql AS $$
-    SELECT v.IdVille, v.NomVille, v.IdDepartement, d.NomDepartement
-    FROM Ville v
-    LEFT JOIN Departement d ON d.IdDepartement = v.IdDepartement
+    SELECT * FROM V_Ville v
     WHERE (p_IdDepartement IS NULL OR v.IdDepartement = p_IdDepartement)
       AND (p_IdVille IS NULL OR v.IdVille = p_IdVille)
     ORDER BY v.NomVille, v.IdVille
@@ -45,14 +44,8 @@ CREATE OR REPLACE FUNCTION Ps_AddVille(
     p_NomVille text DEFAULT NULL,
     p_IdDepartement integer DEFAULT NULL
 )
-RETURNS TABLE (
-    IdVille integer,
-    NomVille text,
-    IdDepartement integer,
-    NomDepartement text
-)
+RETURNS SETOF V_Ville
 LANGUAGE plpgsql AS $$
-#variable_conflict use_column
 DECLARE
     v_Id integer;
 BEGIN

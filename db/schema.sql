@@ -1,8 +1,12 @@
 -- The PostgreSQL stand-in for the program's SQL Server database: the tables, the reference rows
--- the code's constants expect, and one administrator login (admin / admin).
+-- the code's constants expect, one administrator login (admin / admin), and the row types that
+-- functions of several files return.
 -- Conventions (see stubs/SqlClient and shared/DESIGN.md):
 --   * Each stored procedure Ps_X is a function Ps_X in db/<Class>.sql, called as
 --     SELECT * FROM Ps_X(p_A => ...); every parameter is p_<name> <type> DEFAULT NULL.
+--   * The functions of a class that return the same row say so once: RETURNS SETOF a view
+--     V_<Table> (the joined select, defined in that file before them), of the table itself, or
+--     of a row type below (T_*) when several files share it.
 --   * Types: Int -> integer, VarChar/Char/Text -> text, Bit -> boolean, Decimal/Money -> numeric,
 --     SmallDateTime/DateTime -> timestamp, Image -> bytea. Ids are integer identity columns
 --     (never bigint); reference rows are inserted with explicit ids, then the identities are
@@ -499,6 +503,51 @@ CREATE TABLE RetenueDetail (
     MntInfReel numeric,
     MntCHQ numeric,
     MntCHQReel numeric
+);
+
+-- A line of the deductions due for a month: Ps_GetRetenueMensuel (RetenueMensuel.sql) and
+-- Ps_GetRetenueMensuelMAJResume (RetenueMensuelMAJ.sql).
+CREATE TYPE T_RetenueMensuel AS (
+    IdAdherent integer,
+    Code text,
+    Adherent text,
+    IdTypeOperation integer,
+    TypeOperation text,
+    IdTypeRetraiteFCR integer,
+    IdModeReglement integer,
+    ModeReglement text,
+    IdEcheance integer,
+    IdCotisant integer,
+    DateOp timestamp,
+    Libelle text,
+    Debit numeric,
+    Credit numeric,
+    MntInf numeric,
+    MntCHQ numeric
+);
+
+-- A member's line of FrmTraitementFCR's listing: Ps_GetRetenueMensuelResume
+-- (RetenueMensuelResume.sql) and Ps_GetRetenueDetailResume (RetenueDetail.sql).
+CREATE TYPE T_RetenueResume AS (
+    IdAdherent integer,
+    DateNaissance timestamp,
+    Code text,
+    Nom text,
+    Prenom text,
+    DateMVT timestamp,
+    MntTTInf numeric,
+    MntTTCHQ numeric,
+    MntPSPInf numeric,
+    MntPSPCHQ numeric,
+    MntFCRInf numeric,
+    MntFCRCHQ numeric,
+    MntPretInf numeric,
+    MntPretCHQ numeric,
+    NumPret text,
+    DateDebPret timestamp,
+    DateFinPret timestamp,
+    MntFCRExtInf numeric,
+    MntFCRExtCHQ numeric
 );
 
 -- Extranet updates -----------------------------------------------------------------------------

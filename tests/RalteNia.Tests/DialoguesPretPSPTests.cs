@@ -30,16 +30,11 @@ namespace RalteNia.Tests
         static string Verif(object o) { return (string)Call(o, "VerifSaisie"); }
 
         /// <summary>
-        /// The company FrmInitData loads at start (one is made in memory when the database has none), with the
-        /// PSP and loan settings these tests compute with.
+        /// The company FrmInitData loads at start, with the PSP and loan settings these tests compute with.
         /// </summary>
         static DataRow Societe()
         {
-            Db.Connect();
-            DataTable Dt = Program.DsSystem.Tables["Societe"];
-            if (Dt.Rows.Count == 0) Assert.True(Program.AccesDB.Societe.Fill(Dt, true));
-            if (Dt.Rows.Count == 0) Dt.Rows.Add(Dt.NewRow());
-            DataRow s = Program.SocieteEnCours.Dr;
+            DataRow s = Db.Societe();
             s["PSP1ErMise"] = 5000m; s["PSPMntContribution"] = 1000m; s["PSPFraisFct"] = 500m;
             s["PSPCotisMin"] = 1000m; s["PSPCotisMax"] = 10000m;
             s["PretTxIntNormal"] = 5m; s["PretTxIntSupp"] = 1m; s["PretTaxeAss"] = 0.5m; s["PretFraisFct"] = 1500m;

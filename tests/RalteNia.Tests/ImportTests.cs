@@ -161,9 +161,7 @@ namespace RalteNia.Tests
         [Fact]
         public void ImportAdhAll_TousLesAdherents()
         {
-            DataTable Soc = Program.DsSystem.Tables["Societe"];
-            if (Soc.Rows.Count == 0) Assert.True(Program.AccesDB.Societe.Fill(Soc, true));
-            if (Soc.Rows.Count == 0) Soc.Rows.Add(Soc.NewRow());
+            Db.Societe();
 
             PrevSPDS Ds = new PrevSPDS();
             string Old = "0" + Code();

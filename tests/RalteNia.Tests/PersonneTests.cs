@@ -15,17 +15,8 @@ namespace RalteNia.Tests
     {
         public PersonneTests()
         {
-            Db.Connect();
             // The company FrmInitData loads at start; the program works with the first one.
-            if (Program.DsSystem.Tables["Societe"].Rows.Count == 0)
-            {
-                Assert.True(Program.AccesDB.Societe.Fill(Program.DsSystem.Tables["Societe"], true));
-                if (Program.DsSystem.Tables["Societe"].Rows.Count == 0)
-                {
-                    Save(NewCompany(Unique("Soc")));
-                    Assert.True(Program.AccesDB.Societe.Fill(Program.DsSystem.Tables["Societe"], true));
-                }
-            }
+            Db.Societe();
         }
 
         static object Field(object o, string Name)

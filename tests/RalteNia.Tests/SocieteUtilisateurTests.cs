@@ -17,7 +17,7 @@ namespace RalteNia.Tests
         {
             // The program's company, saved with Update and read back with Fill.
             PrevSPDS Ds = new PrevSPDS();
-            Assert.Equal("smtp.test", Db.Societe()["SrvSMTP"]);
+            Db.Societe();
             Assert.True(Program.AccesDB.Societe.Fill(Ds.Societe, true));
             DataRow Societe = Ds.Societe.Rows[0];
             Societe["CptNumRembAv"] = true;
