@@ -23,12 +23,12 @@ namespace RalteNia
         /// </summary>
         public FrmRembAvoir()
         {
-            // Lists are bound before their tables are filled. The selected values are set after
-            // InitData so that matching items exist.
+            // Lists are bound after their tables are filled (under Mono a combo bound to an empty list selects
+            // nothing once it is filled). The selected values are set after that so that matching items exist.
             InitializeComponent();
             DsLocal = new PrevSPDS();
-            InitDataGrid();
             InitData();
+            InitDataGrid();
             CalculMontant();
             CbMdR.SelectedValue = 2;
             DtPkRemb.Value = DateTime.Now;

@@ -482,6 +482,9 @@ namespace RalteNia
                 this.CbMdR.DisplayMember = "Libelle";
                 this.CbMdR.ValueMember = "IdModeReglement";
 
+                // Under Mono the grid drops the columns it generated if its handle is made only when the
+                // form is shown: made now, before binding, it keeps them.
+                IntPtr Handle = this.DtGrVEch.Handle;
                 this.DtGrVEch.DataSource = this.DtVEchance;
 
                 // Only Numero, Montant, DateEcheance, SoldeRestantDu and Solde stay visible, and

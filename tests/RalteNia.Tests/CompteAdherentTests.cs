@@ -215,10 +215,12 @@ namespace RalteNia.Tests
             Ecriture(Id, 1, 4, 0m, 1000m, new DateTime(2025, 6, 10, 9, 0, 0));
             Ecriture(Id, 2, 8, 0m, 700m, new DateTime(2025, 1, 10));
 
+            // The first opening of a session, the refund types not yet loaded: the type shown is the one selected.
+            Program.DsGlobal.TypeRemboursement.Clear();
             FrmRembAvoir f = new FrmRembAvoir();
             Assert.Equal(Program.AccesDB.Societe.NumRembAv, Ctl<TextBox>(f, "TxtNumRembAv").Text);
+            Assert.Equal(1, ((DataRowView)Ctl<ComboBox>(f, "CbTypeRemb").SelectedItem)["IdTypeRemb"]);
             Ctl<DateTimePicker>(f, "DtPkRemb").Value = new DateTime(2025, 6, 10, 8, 0, 0);
-            Ctl<ComboBox>(f, "CbTypeRemb").SelectedValue = 1;
             // BtnSelClient_Click once the member list has answered OK.
             Call(f, "AffAdherent", Id);
             Assert.Equal(Nom, Ctl<TextBox>(f, "TxtMatricule").Text);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -118,6 +119,12 @@ namespace RalteNia.Tests
                 Assert.Equal(p["Numero"].ToString(), ((TextBox)Field(f, "TxtNumero")).Text);
                 Assert.Equal(4, ((DataView)Field(f, "DtVEchance")).Count);
                 Assert.Equal(6, ((ComboBox)Field(f, "CbMdR")).SelectedValue);
+                // Shown, the schedule keeps its columns: those five visible, the others hidden.
+                f.Show();
+                DataGridView Ech = (DataGridView)Field(f, "DtGrVEch");
+                Assert.Equal(new[] { "DateEcheance", "Montant", "Numero", "Solde", "SoldeRestantDu" },
+                    Ech.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.DataPropertyName).OrderBy(n => n));
+                Assert.Equal(4, Ech.Rows.Count);
             }
         }
 
