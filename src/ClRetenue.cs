@@ -141,12 +141,11 @@ namespace RalteNia
         }
 
         /// <summary>
-        /// Fills the shared RetenueDetail table, not a batch table, so callers that use this
-        /// overload get batch rows in that table.
+        /// Fills the shared Retenue batch table.
         /// </summary>
         public bool Fill(int _IdRetenue = 0, bool _ClearBeforeFill = true)
         {
-            return Fill(Program.DsGlobal.RetenueDetail, _IdRetenue, _ClearBeforeFill);
+            return Fill(Program.DsGlobal.Retenue, _IdRetenue, _ClearBeforeFill);
         }
 
         public bool Fill(DataTable Dt, int _IdRetenue = 0, bool _ClearBeforeFill = true)
@@ -172,7 +171,7 @@ namespace RalteNia
 
         public bool Update()
         {
-            return Update(Program.DsGlobal.RetenueDetail);
+            return Update(Program.DsGlobal.Retenue);
         }
 
         public bool Update(DataTable Dt)
