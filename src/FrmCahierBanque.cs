@@ -531,6 +531,8 @@ namespace RalteNia
 
 						if (!Program.AccesDB.OperationBanque.Update(DsLocal.Tables["OperationBanque"]))
 						{
+							MessageBox.Show("L'enregistrement de l'écriture a échoué.", "Ajout d'une écriture");
+							return;
 						}
 
 						// Reloads so the running balance is recomputed with the new row in place.
