@@ -614,7 +614,7 @@ namespace RalteNia
 				int iNbOpDel = DsLocal.Operation.Select("Sel = 1").Length;
 				int iNbNewPret = DsLocal.Pret.Select("Sel = 1 And New = 1").Length;
 
-				if (MessageBox.Show("Confirmez-vous l'ajout de " + iNbOpAdd + " écriture(s), la suppression de " + iNbOpDel + " écriture(s) et l'ajout de " + this.iNbNewPret + " prêt(s)", "Application des corrections",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
+				if (MessageBox.Show("Confirmez-vous l'ajout de " + iNbOpAdd + " écriture(s), la suppression de " + iNbOpDel + " écriture(s) et l'ajout de " + iNbNewPret + " prêt(s)", "Application des corrections",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					// Clone copies the columns only. Selected import rows are copied into it, so
 					// the import table itself is not handed to the save.
