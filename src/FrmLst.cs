@@ -333,16 +333,16 @@ namespace RalteNia
                 TsTxtRech.Visible = bAffRech;
                 TsLblRech.Text = sColRechAff;
 
-                // The second and third boxes also show when a column is configured for them, even
-                // with bAffRech false.
+                // The second box also shows when a column is configured for it, even with bAffRech
+                // false. The third box shows only when a column is configured for it.
                 TsSepRech2.Visible = bAffRech || sColRech2.Length > 0;
                 TsLblRech2.Visible = bAffRech || sColRech2.Length > 0;
                 TsTxtRech2.Visible = bAffRech || sColRech2.Length > 0;
                 TsLblRech2.Text = sColRech2Aff;
 
-                TsSepRech3.Visible = bAffRech || sColRech3.Length > 0;
-                TsLblRech3.Visible = bAffRech || sColRech3.Length > 0;
-                TsTxtRech3.Visible = bAffRech || sColRech3.Length > 0;
+                TsSepRech3.Visible = sColRech3.Length > 0;
+                TsLblRech3.Visible = sColRech3.Length > 0;
+                TsTxtRech3.Visible = sColRech3.Length > 0;
                 TsLblRech3.Text = sColRech3Aff;
             }
             catch (Exception exp)
