@@ -17,6 +17,7 @@ namespace RalteNia
 
                 LblPrenom.Visible = true;
                 LblPrenom.Text = "Prénom :";
+                LblNumSS.Text = "N° Sécurité Social :";
                 TxtPrenom.Visible = true;
 
                 LblPrenom2.Visible = true;
@@ -49,9 +50,10 @@ namespace RalteNia
                 LblTitre.Text = "Forme juridique :";
                 LblNom.Text = "Raison sociale :";
 
-                LblPrenom.Visible = true;
-                LblPrenom.Text = "Siret :";
+                LblPrenom.Visible = false;
+                TxtPrenom.Visible = false;
                 TxtPrenom.Text = "";
+                LblNumSS.Text = "Siret :";
 
                 LblPrenom2.Visible = false;
                 TxtPrenom2.Visible = false;

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -66,7 +67,10 @@ namespace RalteNia.Tests
             FrmPersonne f = new FrmPersonne(FrmPersonne.TypePers.Societe, null, null);
             Cb(f, "CbTitre").SelectedValue = 4;
             Txt(f, "TxtNom").Text = Nom;
-            Txt(f, "TxtNumSS").Text = "12345678900011";
+            // The Siret goes into the box labelled "Siret :", as the user sees it.
+            FieldInfo Siret = typeof(FrmPersonne).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Single(F => F.FieldType == typeof(Label) && ((Label)F.GetValue(f)).Text == "Siret :");
+            Txt(f, "Txt" + Siret.Name.Substring(3)).Text = "12345678900011";
             Txt(f, "TxtSrvSMTP").Text = "smtp.test";
             Txt(f, "TxtPortSMTP").Text = "25";
             ((CheckBox)Field(f, "CkBtnNumAdh")).Checked = true;
@@ -375,6 +379,8 @@ namespace RalteNia.Tests
             Assert.Equal("smtp.test", Soc["SrvSMTP"]);
             Assert.Equal(100, Soc["NumAdherent"]);
             Assert.Equal(3m, Convert.ToDecimal(Soc["PretTxIntNormal"]));
+            Assert.True(Program.AccesDB.Personne.Fill(Lu, f.IdPersonne, true));
+            Assert.Equal("12345678900011", Lu.Rows[0]["Siret"]);
             Assert.True(Program.AccesDB.CompteBancaire.Fill(Lu, -1, f.IdPersonne, true));
             Assert.Equal("Banque " + Nom, Lu.Rows[0]["Banque"]);
 
