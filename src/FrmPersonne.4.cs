@@ -453,7 +453,7 @@ namespace RalteNia
                                         {
                                             foreach (DataRow oRowRemb in DsLocal.RemboursementAvoir.Rows)
                                             {
-                                                if (oRowEch["IdOperation"] != DBNull.Value && oRowEch["IdOperation"].Equals(oRowRemb["IdOperation"]))
+                                                if (oRowRemb.RowState != DataRowState.Deleted && oRowEch["IdOperation"] != DBNull.Value && oRowEch["IdOperation"].Equals(oRowRemb["IdOperation"]))
                                                 {
                                                     oRowRemb["IdEcheance"] = oRowEch["IdEcheance"];
                                                     oRowRemb.EndEdit();
