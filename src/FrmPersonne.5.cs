@@ -948,6 +948,7 @@ namespace RalteNia
         {
             try
             {
+                if (DtGrVRetraite.CurrentRow == null) return;
                 DataRow dr = DsLocal.ModifTempModeReglementRetraite.NewRow();
                 FrmModifTempModeRgltPSP ofrmModif = new FrmModifTempModeRgltPSP(dr);
                 if (ofrmModif.ShowDialog() == DialogResult.OK)
