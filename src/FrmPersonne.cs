@@ -380,9 +380,8 @@ namespace RalteNia
                         break;
 
                     case TypePers.Adherent:
-                        // For an Adherent the Adherent row is loaded here, but the Personne fill
-                        // that follows this switch reads the Personne table, which this branch
-                        // does not fill.
+                        // For an Adherent the Adherent row is loaded here, then the Personne row
+                        // it references.
                         if (!Program.AccesDB.Adherent.Fill(DsLocal.Adherent, (int)DrEnregistrement["IdAdherent"], true))
                         {
                             
@@ -393,6 +392,11 @@ namespace RalteNia
                         // Personne row check below.
                         if (DsLocal.Tables["Adherent"].Rows.Count > 0) DrEnregistrement = DsLocal.Tables["Adherent"].Rows[0];
                         else Close();
+
+                        if (DsLocal.Tables["Adherent"].Rows.Count > 0 && !Program.AccesDB.Personne.Fill(DsLocal.Personne, (int)DrEnregistrement["IdPersonne"], true))
+                        {
+                            return;
+                        }
 
 
                         break;
@@ -497,8 +501,9 @@ namespace RalteNia
                         break;
                 }
 
-                // Needs DrEnregistrement to carry a non-null IdPersonne. After the Close() calls
-                // above, DrEnregistrement is still null, so indexing it throws.
+                // Needs DrEnregistrement to carry a non-null IdPersonne. When no record was
+                // loaded above, the constructor returns here.
+                if (DrEnregistrement == null) return;
                 if (!Program.AccesDB.Personne.Fill(DsLocal.Personne, (int)DrEnregistrement["IdPersonne"], true))
                 {
                     
