@@ -868,11 +868,12 @@ namespace RalteNia
 
 				{
 
-					// A DBNull Debit or Credit makes the cast throw; the error is reported and the
-					// boxes keep their previous text.
-					TotalDeb += (Decimal)Dr["Debit"];
+					// A DBNull Debit or Credit counts as zero.
+					if (Dr["Debit"] != DBNull.Value)
+						TotalDeb += (Decimal)Dr["Debit"];
 
-					TotalCrd += (Decimal)Dr["Credit"];
+					if (Dr["Credit"] != DBNull.Value)
+						TotalCrd += (Decimal)Dr["Credit"];
 
 				}
 
