@@ -78,9 +78,9 @@ namespace RalteNia
 		{
 			get
 			{
-				if(CbExcel.SelectedItem != null && ((DataRowView)CbExcel.SelectedItem).Row["IdFeuille"] != System.DBNull.Value)
+				if(CbExcel.SelectedItem != null)
 				{
-						return Convert.ToInt32(((DataRowView)CbExcel.SelectedItem).Row["IdFeuille"]);
+						return CbExcel.SelectedIndex;
 				}
 				return -1;
 			}
