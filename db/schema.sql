@@ -600,7 +600,7 @@ INSERT INTO TypeAdresse (IdTypeAdresse, Libelle) VALUES
     (1, 'Domicile'),
     (2, 'Professionnelle');
 
--- FrmPersonne.5 adds civil documents with IdTypeDocument 2.
+-- FrmPersonne.Tabs adds civil documents with IdTypeDocument 2.
 INSERT INTO TypeDocument (IdTypeDocument, Libelle) VALUES
     (1, 'Document'),
     (2, 'Pièce civile');
@@ -614,7 +614,7 @@ INSERT INTO TypeOperation (IdTypeOperation, Libelle) VALUES
 
 -- 1/2 invoice/credit note (FrmCahierBanque print button), 4 PSP contribution, 5 fees,
 -- 6 loan repayment, 7 interest, 8 retirement contribution, 9 credit refund, 10 regularisation,
--- 11 T.P. deduction, 12 retirement regularisation (import code, FrmPersonne.5, FrmRembAvoir,
+-- 11 T.P. deduction, 12 retirement regularisation (import code, FrmPersonne.Tabs, FrmRembAvoir,
 -- FrmSoldePret, FrmCahierPSP).
 INSERT INTO TypeEcriture (IdTypeEcriture, Libelle) VALUES
     (1, 'Facture'),
@@ -644,7 +644,7 @@ INSERT INTO ModeReglement (IdModeReglement, Libelle) VALUES
     (6, 'Échéance'),
     (7, 'Avoir');
 
--- 1 awaiting validation, 2 running, 3 finished (FrmPersonne.5, FrmSoldePret, import code).
+-- 1 awaiting validation, 2 running, 3 finished (FrmPersonne.Tabs, FrmSoldePret, import code).
 INSERT INTO EtatPret (IdEtatPret, Libelle) VALUES
     (1, 'En attente'),
     (2, 'En cours'),
