@@ -88,6 +88,7 @@ namespace RalteNia
             try
             {
                 int iCpt = 0;
+                DataGridViewColumn Col;
                 switch (TypeEnrEnCours)
                 {
                     case TypeEnr.Adherent:
@@ -107,49 +108,48 @@ namespace RalteNia
                         sColRech3Aff = "Matricule";
 
                         iCpt = 0;
-                        var dgvc = DtGrVEnr;
-                        dgvc.DataSource = DtVEnr;
-                        Program.HideDataGridViewColumns(dgvc);
+                        DtGrVEnr.DataSource = DtVEnr;
+                        Program.HideDataGridViewColumns(DtGrVEnr);
 
-                        var dgvcA = dgvc.Columns["Code"];
-                        dgvcA.Visible = true;
-                        dgvcA.HeaderText = "Matricule";
-                        dgvcA.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-                        dgvcA.MinimumWidth = 150;
-                        Program.UpdateDisplayIndex(dgvcA, iCpt++);
+                        Col = DtGrVEnr.Columns["Code"];
+                        Col.Visible = true;
+                        Col.HeaderText = "Matricule";
+                        Col.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+                        Col.MinimumWidth = 150;
+                        Program.UpdateDisplayIndex(Col, iCpt++);
 
-                        dgvcA = dgvc.Columns["Nom"];
-                        dgvcA.Visible = true;
-                        dgvcA.HeaderText = "Nom";
-                        dgvcA.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                        dgvcA.MinimumWidth = 150;
-                        Program.UpdateDisplayIndex(dgvcA, iCpt++);
+                        Col = DtGrVEnr.Columns["Nom"];
+                        Col.Visible = true;
+                        Col.HeaderText = "Nom";
+                        Col.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                        Col.MinimumWidth = 150;
+                        Program.UpdateDisplayIndex(Col, iCpt++);
 
-                        dgvcA = dgvc.Columns["Prenom"];
-                        dgvcA.Visible = true;
-                        dgvcA.HeaderText = "Prénom";
-                        dgvcA.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-                        dgvcA.MinimumWidth = 150;
-                        Program.UpdateDisplayIndex(dgvcA, iCpt++);
+                        Col = DtGrVEnr.Columns["Prenom"];
+                        Col.Visible = true;
+                        Col.HeaderText = "Prénom";
+                        Col.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+                        Col.MinimumWidth = 150;
+                        Program.UpdateDisplayIndex(Col, iCpt++);
 
-                        dgvcA = dgvc.Columns["DateNaissance"];
-                        dgvcA.Visible = true;
-                        dgvcA.HeaderText = "Date Naiss.";
-                        dgvcA.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-                        dgvcA.CellTemplate.Style.Format = "dd/MM/yyyy HH:mm";
-                        dgvcA.MinimumWidth = 50;
-                        Program.UpdateDisplayIndex(dgvcA, iCpt++);
+                        Col = DtGrVEnr.Columns["DateNaissance"];
+                        Col.Visible = true;
+                        Col.HeaderText = "Date Naiss.";
+                        Col.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+                        Col.CellTemplate.Style.Format = "dd/MM/yyyy HH:mm";
+                        Col.MinimumWidth = 50;
+                        Program.UpdateDisplayIndex(Col, iCpt++);
 
-                        dgvcA = dgvc.Columns["AdhRetraiteFCR"];
-                        dgvcA.Visible = true;
-                        dgvcA.HeaderText = "Retraite FCR";
-                        dgvcA.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-                        dgvcA.MinimumWidth = 150;
-                        Program.UpdateDisplayIndex(dgvcA, iCpt++);
+                        Col = DtGrVEnr.Columns["AdhRetraiteFCR"];
+                        Col.Visible = true;
+                        Col.HeaderText = "Retraite FCR";
+                        Col.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+                        Col.MinimumWidth = 150;
+                        Program.UpdateDisplayIndex(Col, iCpt++);
 
                         // The columns already exist from the binding above. Turning generation off
                         // afterwards keeps this configured set if the source is rebound.
-                        dgvc.AutoGenerateColumns = false;
+                        DtGrVEnr.AutoGenerateColumns = false;
 
                         LblNbEnr.Text = "Nombre d'adhérent : ";
 
@@ -166,17 +166,16 @@ namespace RalteNia
                         sColRechAff = sColRech = "Libelle";
 
                         iCpt = 0;
-                        var dgvcB = DtGrVEnr;
-                        dgvcB.DataSource = DtVEnr;
-                        Program.HideDataGridViewColumns(dgvcB);
-                        var dgvcBA = dgvcB.Columns["Libelle"];
-                        dgvcBA.Visible = true;
-                        dgvcBA.HeaderText = "Libelle";
-                        dgvcBA.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                        dgvcBA.MinimumWidth = 150;
-                        Program.UpdateDisplayIndex(dgvcBA, iCpt++);
+                        DtGrVEnr.DataSource = DtVEnr;
+                        Program.HideDataGridViewColumns(DtGrVEnr);
+                        Col = DtGrVEnr.Columns["Libelle"];
+                        Col.Visible = true;
+                        Col.HeaderText = "Libelle";
+                        Col.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                        Col.MinimumWidth = 150;
+                        Program.UpdateDisplayIndex(Col, iCpt++);
 
-                        dgvcB.AutoGenerateColumns = false;
+                        DtGrVEnr.AutoGenerateColumns = false;
 
                         if (!Program.AccesDB.TypeAnalytique.Fill(DsLocal.TypeAnalytique)) return;
 
@@ -191,17 +190,16 @@ namespace RalteNia
                         sColRechAff = sColRech = "Libelle";
 
                         iCpt = 0;
-                        var dgvcC = DtGrVEnr;
-                        dgvcC.DataSource = DtVEnr;
-                        Program.HideDataGridViewColumns(dgvcC);
-                        var dgvcCC = dgvcC.Columns["Libelle"];
-                        dgvcCC.Visible = true;
-                        dgvcCC.HeaderText = "Libelle";
-                        dgvcCC.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                        dgvcCC.MinimumWidth = 150;
-                        Program.UpdateDisplayIndex(dgvcCC, iCpt++);
+                        DtGrVEnr.DataSource = DtVEnr;
+                        Program.HideDataGridViewColumns(DtGrVEnr);
+                        Col = DtGrVEnr.Columns["Libelle"];
+                        Col.Visible = true;
+                        Col.HeaderText = "Libelle";
+                        Col.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                        Col.MinimumWidth = 150;
+                        Program.UpdateDisplayIndex(Col, iCpt++);
 
-                        dgvcC.AutoGenerateColumns = false;
+                        DtGrVEnr.AutoGenerateColumns = false;
 
                         if (!Program.AccesDB.Operation.TypeEcriture.Fill(DsLocal.TypeEcriture)) return;
 
@@ -218,30 +216,29 @@ namespace RalteNia
                         sColRech2Aff = "Prénom";
 
                         iCpt = 0;
-                        var dgvcD = DtGrVEnr;
-                        dgvcD.DataSource = DtVEnr;
-                        Program.HideDataGridViewColumns(dgvcD);
-                        var dgvcDA = dgvcD.Columns["Nom"];
-                        dgvcDA.Visible = true;
-                        dgvcDA.HeaderText = "Nom";
-                        dgvcDA.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                        dgvcDA.MinimumWidth = 150;
-                        Program.UpdateDisplayIndex(dgvcDA, iCpt++);
+                        DtGrVEnr.DataSource = DtVEnr;
+                        Program.HideDataGridViewColumns(DtGrVEnr);
+                        Col = DtGrVEnr.Columns["Nom"];
+                        Col.Visible = true;
+                        Col.HeaderText = "Nom";
+                        Col.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                        Col.MinimumWidth = 150;
+                        Program.UpdateDisplayIndex(Col, iCpt++);
 
-                        dgvcDA = dgvcD.Columns["Prenom"];
-                        dgvcDA.Visible = true;
-                        dgvcDA.HeaderText = "Prénom";
-                        dgvcDA.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-                        dgvcDA.MinimumWidth = 150;
-                        Program.UpdateDisplayIndex(dgvcDA, iCpt++);
+                        Col = DtGrVEnr.Columns["Prenom"];
+                        Col.Visible = true;
+                        Col.HeaderText = "Prénom";
+                        Col.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+                        Col.MinimumWidth = 150;
+                        Program.UpdateDisplayIndex(Col, iCpt++);
 
-                        dgvcDA = dgvcD.Columns["Actif"];
-                        dgvcDA.Visible = true;
-                        dgvcDA.HeaderText = "Actif";
-                        dgvcDA.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-                        dgvcDA.MinimumWidth = 50;
+                        Col = DtGrVEnr.Columns["Actif"];
+                        Col.Visible = true;
+                        Col.HeaderText = "Actif";
+                        Col.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+                        Col.MinimumWidth = 50;
 
-                        dgvcD.AutoGenerateColumns = false;
+                        DtGrVEnr.AutoGenerateColumns = false;
 
                         if (!Program.AccesDB.Utilisateur.Fill(DsLocal.Utilisateur, _Actif: 1)) return;
 
