@@ -145,7 +145,7 @@ namespace RalteNia
         // --------------------------------------------------------------------------------
         public bool Fill(int _IdPersonne = 0, int _IdTelephone = 0, bool _ClearBeforeFill = true)
         {
-            return Fill((DataTable)Program.DsGlobal.Telephone, _IdPersonne, _IdTelephone, _ClearBeforeFill);
+            return Fill(Program.DsGlobal.Telephone, _IdPersonne, _IdTelephone, _ClearBeforeFill);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace RalteNia
         // --------------------------------------------------------------------------------
         public bool Update()
         {
-            return Update((DataTable)Program.DsGlobal.Telephone);
+            return Update(Program.DsGlobal.Telephone);
         }
 
         /// <summary>

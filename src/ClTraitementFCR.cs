@@ -59,7 +59,7 @@ namespace RalteNia
         // --------------------------------------------------------------------------------
         public bool Fill(int _IdAdherent = 0, bool _ClearBeforeFill = true)
         {
-            return Fill((DataTable)Program.DsGlobal.TraitementFCR, _IdAdherent, _ClearBeforeFill);
+            return Fill(Program.DsGlobal.TraitementFCR, _IdAdherent, _ClearBeforeFill);
         }
 
         public bool Fill(DataTable _Dt, int _IdAdherent = 0, bool _ClearBeforeFill = true)

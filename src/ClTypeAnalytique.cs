@@ -94,7 +94,7 @@ namespace RalteNia
         // --------------------------------------------------------------------------------
         public bool Fill(int _IdTypeAnalytique = 0, bool _ClearBeforeFill = true)
         {
-            return Fill((DataTable)Program.DsGlobal.TypeAnalytique, _IdTypeAnalytique, _ClearBeforeFill);
+            return Fill(Program.DsGlobal.TypeAnalytique, _IdTypeAnalytique, _ClearBeforeFill);
         }
 
         public bool Fill(DataTable _Dt, int _IdTypeAnalytique = 0, bool _ClearBeforeFill = true)
@@ -120,7 +120,7 @@ namespace RalteNia
         // --------------------------------------------------------------------------------
         public bool Update()
         {
-            return Update((DataTable)Program.DsGlobal.TypeAnalytique);
+            return Update(Program.DsGlobal.TypeAnalytique);
         }
 
         public bool Update(DataTable _Dt)

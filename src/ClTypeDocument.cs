@@ -61,7 +61,7 @@ namespace RalteNia
         // --------------------------------------------------------------------------------
         public bool Fill(bool _ClearBeforeFill = true)
         {
-            return Fill((DataTable)Program.DsGlobal.TypeDocument, _ClearBeforeFill);
+            return Fill(Program.DsGlobal.TypeDocument, _ClearBeforeFill);
         }
 
         /// <summary>

@@ -85,7 +85,7 @@ namespace RalteNia
         // --------------------------------------------------------------------------------
         public bool Fill(bool _ClearBeforeFill = true)
         {
-            return Fill((DataTable)Program.DsGlobal.TypeEcriture, _ClearBeforeFill);
+            return Fill(Program.DsGlobal.TypeEcriture, _ClearBeforeFill);
         }
 
         public bool Fill(DataTable _Dt, bool _ClearBeforeFill = true)
@@ -108,7 +108,7 @@ namespace RalteNia
         // --------------------------------------------------------------------------------
         public bool Update()
         {
-            return Update((DataTable)Program.DsGlobal.TypeEcriture);
+            return Update(Program.DsGlobal.TypeEcriture);
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace RalteNia
         // --------------------------------------------------------------------------------
         public bool Fill(bool _ClearBeforeFill = true)
         {
-            return Fill((DataTable)Program.DsGlobal.TypeOperation, _ClearBeforeFill);
+            return Fill(Program.DsGlobal.TypeOperation, _ClearBeforeFill);
         }
 
         /// <summary>

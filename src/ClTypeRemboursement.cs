@@ -62,7 +62,7 @@ namespace RalteNia
         // --------------------------------------------------------------------------------
         public bool Fill(bool _ClearBeforeFill = true)
         {
-            return Fill((DataTable)Program.DsGlobal.TypeRemboursement, _ClearBeforeFill);
+            return Fill(Program.DsGlobal.TypeRemboursement, _ClearBeforeFill);
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace RalteNia
         // --------------------------------------------------------------------------------
         public bool Fill(bool _ClearBeforeFill = true)
         {
-            return Fill((DataTable)Program.DsGlobal.TypeRetraiteFCR, _ClearBeforeFill);
+            return Fill(Program.DsGlobal.TypeRetraiteFCR, _ClearBeforeFill);
         }
 
         /// <summary>

@@ -678,15 +678,15 @@ namespace RalteNia
 						DsLocal.Tables["OperationBanque"].AcceptChanges();
 						DataRow DrOp;
 						DrOp = ((DataRowView)DtGrVOp.CurrentRow.DataBoundItem).Row;
-						Form FrmE = new FrmEcriture(DrOp, FrmEcriture.OrigineEcriture.Banque);
+						FrmEcriture FrmE = new FrmEcriture(DrOp, FrmEcriture.OrigineEcriture.Banque);
 						if (FrmE.ShowDialog() == DialogResult.OK)
 						{
 							foreach (DataColumn Dc in DsLocal.Tables["OperationBanque"].Columns)
 							{
 								// Only columns that exist in DrOperation are copied, and the
 								// others keep their current values.
-								if (((FrmEcriture)FrmE).DrOperation.Table.Columns.Contains(Dc.ColumnName))
-									DrOp[Dc.ColumnName] = ((FrmEcriture)FrmE).DrOperation[Dc.ColumnName];
+								if (FrmE.DrOperation.Table.Columns.Contains(Dc.ColumnName))
+									DrOp[Dc.ColumnName] = FrmE.DrOperation[Dc.ColumnName];
 							}
 							DrOp.EndEdit();
 

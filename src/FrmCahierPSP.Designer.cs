@@ -449,7 +449,7 @@ namespace RalteNia
             {
                 DateTime DtDeb = new DateTime((int)CbInfAnnee.SelectedValue, 1, 1);
                 DateTime DtFin = new DateTime((int)CbInfAnnee.SelectedValue, 12, 31);
-                if (!RalteNia.Program.AccesDB.CahierAdherent.Fill((System.Data.DataTable)DsLocal.CahierAdherent, DateDeb.Year, 0, true))
+                if (!RalteNia.Program.AccesDB.CahierAdherent.Fill(DsLocal.CahierAdherent, DateDeb.Year, 0, true))
                 {
                 }
 

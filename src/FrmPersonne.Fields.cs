@@ -185,11 +185,11 @@ namespace RalteNia
                     DtPkNaissance.Visible = false;
 
                 }
-                if (Program.AccesDB.Adresse.Fill((DataTable)DsLocal.Adresse, 0, IdPersonne, true) == false)
+                if (Program.AccesDB.Adresse.Fill(DsLocal.Adresse, 0, IdPersonne, true) == false)
                 { }
-                if (Program.AccesDB.Telephone.Fill((DataTable)DsLocal.Telephone, IdPersonne, 0, true) == false)
+                if (Program.AccesDB.Telephone.Fill(DsLocal.Telephone, IdPersonne, 0, true) == false)
                 { }
-                if (Program.AccesDB.Email.Fill((DataTable)DsLocal.Email, IdPersonne, 0, true) == false)
+                if (Program.AccesDB.Email.Fill(DsLocal.Email, IdPersonne, 0, true) == false)
                 { }
             }
             catch (Exception Ex)
@@ -290,43 +290,43 @@ namespace RalteNia
                         }
 
 
-                        if (Program.AccesDB.Beneficiaire.Fill((DataTable)DsLocal.Beneficiaire, IdPersonne, -1, true) == false)
+                        if (Program.AccesDB.Beneficiaire.Fill(DsLocal.Beneficiaire, IdPersonne, -1, true) == false)
                         { }
 
-                        if (Program.AccesDB.CotisantSup.Fill((DataTable)DsLocal.CotisantSup, IdAdherent, 0, true) == false)
+                        if (Program.AccesDB.CotisantSup.Fill(DsLocal.CotisantSup, IdAdherent, 0, true) == false)
                         { }
 
-                        if (Program.AccesDB.Document.Fill((DataTable)DsLocal.Document, 0, IdPersonne, true) == false)
+                        if (Program.AccesDB.Document.Fill(DsLocal.Document, 0, IdPersonne, true) == false)
                             return;
 
-                        if (Program.AccesDB.CompteBancaire.Fill((DataTable)DsLocal.CompteBancaire, -1, IdPersonne, true) == false)
+                        if (Program.AccesDB.CompteBancaire.Fill(DsLocal.CompteBancaire, -1, IdPersonne, true) == false)
                             return;
-                        if (Program.AccesDB.Adherent.MAJCotisationPSP.Fill((DataTable)DsLocal.MAJCotisationPSP, IdAdherent, 0, true) == false)
+                        if (Program.AccesDB.Adherent.MAJCotisationPSP.Fill(DsLocal.MAJCotisationPSP, IdAdherent, 0, true) == false)
                             return;
-                        if (Program.AccesDB.Adherent.ModifTempModeReglementPSP.Fill((DataTable)DsLocal.ModifTempModeReglementPSP, IdAdherent, 0, true) == false)
-                            return;
-
-                        if (Program.AccesDB.OperationBanque.FillAdherent((DataTable)DsLocal.OperationBanque, IdAdherent, true) == false)
+                        if (Program.AccesDB.Adherent.ModifTempModeReglementPSP.Fill(DsLocal.ModifTempModeReglementPSP, IdAdherent, 0, true) == false)
                             return;
 
-                        if (Program.AccesDB.Pret.Fill((DataTable)DsLocal.Pret, 0, IdAdherent, true) == false)
+                        if (Program.AccesDB.OperationBanque.FillAdherent(DsLocal.OperationBanque, IdAdherent, true) == false)
+                            return;
+
+                        if (Program.AccesDB.Pret.Fill(DsLocal.Pret, 0, IdAdherent, true) == false)
                             return;
 
                         if (DsLocal.Pret.Rows.Count > 0)
                         {
-                            if (Program.AccesDB.Echeance.Fill((DataTable)DsLocal.Echeance, 0, 0, IdAdherent, true) == false)
+                            if (Program.AccesDB.Echeance.Fill(DsLocal.Echeance, 0, 0, IdAdherent, true) == false)
                                 return;
                         }
-                        if (Program.AccesDB.Pret.ModifTempModeReglementPret.Fill((DataTable)DsLocal.ModifTempModeReglementPret, IdAdherent, 0, true) == false)
+                        if (Program.AccesDB.Pret.ModifTempModeReglementPret.Fill(DsLocal.ModifTempModeReglementPret, IdAdherent, 0, true) == false)
                             return;
 
                         if (Program.AccesDB.RetraiteFCR.Fill(DsLocal.Tables["RetraiteFCR"], IdAdherent, 0, true) == false)
                             return;
 
-                        if (Program.AccesDB.RetraiteFCR.MAJMontantRetraite.Fill((DataTable)DsLocal.MAJMontantRetraite, 0, 0, IdAdherent, true) == false)
+                        if (Program.AccesDB.RetraiteFCR.MAJMontantRetraite.Fill(DsLocal.MAJMontantRetraite, 0, 0, IdAdherent, true) == false)
                             return;
 
-                        if (Program.AccesDB.RetraiteFCR.ModifTempModeReglementRetraite.Fill((DataTable)DsLocal.ModifTempModeReglementRetraite, IdAdherent, 0, true) == false)
+                        if (Program.AccesDB.RetraiteFCR.ModifTempModeReglementRetraite.Fill(DsLocal.ModifTempModeReglementRetraite, IdAdherent, 0, true) == false)
                             return;
 
                         break;
@@ -459,7 +459,7 @@ namespace RalteNia
                         if (DrEnregistrement["FraisFct"] != System.DBNull.Value)
                             TxtCstFraisFct.Text = Convert.ToDecimal(DrEnregistrement["FraisFct"]).ToString("N2");
 
-                        if (Program.AccesDB.CompteBancaire.Fill((DataTable)DsLocal.CompteBancaire, -1, IdPersonne, true) == false) return;
+                        if (Program.AccesDB.CompteBancaire.Fill(DsLocal.CompteBancaire, -1, IdPersonne, true) == false) return;
                         if (Program.AccesDB.CompteBancaire.Fill(DtBQ, -1, IdPersonne, true) == false) return;
 
                         if (DrEnregistrement["IdCBRetenue"] != System.DBNull.Value)

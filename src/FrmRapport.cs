@@ -236,7 +236,7 @@ namespace RalteNia
                         // The resource name is built from the default namespace, the folder and
                         // the file name. Moving or renaming the rdlc breaks this lookup.
                         RpV.LocalReport.ReportEmbeddedResource = "RalteNia.Rapport.RptDemandePret.rdlc";
-                        ((Control)RpV).Dock = DockStyle.Fill;
+                        RpV.Dock = DockStyle.Fill;
                         RpV.SetDisplayMode(Microsoft.Reporting.WinForms.DisplayMode.PrintLayout);
                         // The viewer is created with the form but is never placed on it. This Add
                         // is what makes it visible, so an early return leaves the window blank.
@@ -248,7 +248,7 @@ namespace RalteNia
                         RpV.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("CahierAdherent", DsLocal.Tables["CahierAdherent"]));
                         RpV.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("InfoEtat", DsLocal.Tables["InfoEtat"]));
                         RpV.LocalReport.ReportEmbeddedResource = "RalteNia.Rapport.RptCahierPSP.rdlc";
-                        ((Control)RpV).Dock = DockStyle.Fill;
+                        RpV.Dock = DockStyle.Fill;
                         RpV.SetDisplayMode(Microsoft.Reporting.WinForms.DisplayMode.PrintLayout);
                         Controls.Add(RpV);
                         RpV.RefreshReport();
@@ -259,7 +259,7 @@ namespace RalteNia
                         RpV.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("Pret", DsLocal.Tables["Pret"]));
                         RpV.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("InfoEtat", DsLocal.Tables["InfoEtat"]));
                         RpV.LocalReport.ReportEmbeddedResource = "RalteNia.Rapport.RptCahierPret.rdlc";
-                        ((Control)RpV).Dock = DockStyle.Fill;
+                        RpV.Dock = DockStyle.Fill;
                         RpV.SetDisplayMode(Microsoft.Reporting.WinForms.DisplayMode.PrintLayout);
                         Controls.Add(RpV);
                         RpV.RefreshReport();
@@ -269,7 +269,7 @@ namespace RalteNia
                         RpV.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("CahierRetraite", DsLocal.Tables["CahierRetraite"]));
                         RpV.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("InfoEtat", DsLocal.Tables["InfoEtat"]));
                         RpV.LocalReport.ReportEmbeddedResource = "RalteNia.Rapport.RptCahierRetraite.rdlc";
-                        ((Control)RpV).Dock = DockStyle.Fill;
+                        RpV.Dock = DockStyle.Fill;
                         RpV.SetDisplayMode(Microsoft.Reporting.WinForms.DisplayMode.PrintLayout);
                         Controls.Add(RpV);
                         RpV.RefreshReport();
@@ -279,7 +279,7 @@ namespace RalteNia
                         RpV.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("Operation", DsLocal.Tables["Operation"]));
                         RpV.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("InfoEtat", DsLocal.Tables["InfoEtat"]));
                         RpV.LocalReport.ReportEmbeddedResource = "RalteNia.Rapport.RptReleveCompte.rdlc";
-                        ((Control)RpV).Dock = DockStyle.Fill;
+                        RpV.Dock = DockStyle.Fill;
                         RpV.SetDisplayMode(Microsoft.Reporting.WinForms.DisplayMode.PrintLayout);
                         Controls.Add(RpV);
                         RpV.RefreshReport();
@@ -299,7 +299,7 @@ namespace RalteNia
                         RpV.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("RemboursementAvoir", DsLocal.Tables["RemboursementAvoir"]));
                         RpV.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("Adherent", DsLocal.Tables["Adherent"]));
                         RpV.LocalReport.ReportEmbeddedResource = "RalteNia.Rapport.RptRembAvoir.rdlc";
-                        ((Control)RpV).Dock = DockStyle.Fill;
+                        RpV.Dock = DockStyle.Fill;
                         RpV.SetDisplayMode(Microsoft.Reporting.WinForms.DisplayMode.PrintLayout);
                         Controls.Add(RpV);
                         RpV.RefreshReport();
@@ -329,7 +329,7 @@ namespace RalteNia
 
                         RpV.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("InfoEtat", DsLocal.Tables["InfoEtat"]));
                         RpV.LocalReport.ReportEmbeddedResource = "RalteNia.Rapport.RptSituationAdherent.rdlc";
-                        ((Control)RpV).Dock = DockStyle.Fill;
+                        RpV.Dock = DockStyle.Fill;
                         RpV.SetDisplayMode(Microsoft.Reporting.WinForms.DisplayMode.PrintLayout);
                         Controls.Add(RpV);
                         RpV.RefreshReport();

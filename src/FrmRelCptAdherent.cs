@@ -1387,7 +1387,7 @@ namespace RalteNia
 
 						// The dialog gets the bound row itself, and its values are copied back
 						// into that same row on OK.
-						Form oFrmE = new FrmEcriture(drTemp, FrmEcriture.OrigineEcriture.Adherent);
+						FrmEcriture oFrmE = new FrmEcriture(drTemp, FrmEcriture.OrigineEcriture.Adherent);
 
 						if (oFrmE.ShowDialog() == DialogResult.OK)
 
@@ -1397,9 +1397,9 @@ namespace RalteNia
 
 							{
 
-								if (((FrmEcriture)oFrmE).DrOperation.Table.Columns.Contains(oDC.ColumnName))
+								if (oFrmE.DrOperation.Table.Columns.Contains(oDC.ColumnName))
 
-									drTemp[oDC.ColumnName] = ((FrmEcriture)oFrmE).DrOperation[oDC.ColumnName];
+									drTemp[oDC.ColumnName] = oFrmE.DrOperation[oDC.ColumnName];
 
 							}
 
