@@ -15,8 +15,7 @@ namespace RalteNia
             var salt = Convert.ToBase64String(saltBytes);
             var iterations = 10000;
             var hashByteSize = 32;
-            var encryptedPassword = GetEncryptedPassword(password, salt, iterations, hashByteSize);
-            return encryptedPassword;
+            return GetEncryptedPassword(password, salt, iterations, hashByteSize);
         }
         public static string GetEncryptedPassword(string password, string salt, int iterations,
             int hashByteSize)
@@ -24,8 +23,7 @@ namespace RalteNia
             var saltBytes = Convert.FromBase64String(salt);
             var rfc2898DeriveBytes = new Rfc2898DeriveBytes(password, saltBytes, iterations);
             var passwordBytes = rfc2898DeriveBytes.GetBytes(hashByteSize);
-            var encryptedPassword = Convert.ToBase64String(passwordBytes);
-            return encryptedPassword;
+            return Convert.ToBase64String(passwordBytes);
         }
     }
 }

@@ -201,17 +201,16 @@ namespace RalteNia
 
 				int index = 0;
 				DataGridViewColumn Dc;
-				DataGridView DtGrV = DtGrVOp;
 
-				DtGrV.DataSource = DtVOp;
+				DtGrVOp.DataSource = DtVOp;
 				// Every column is hidden first, and only the ones set up below are shown again, in
 				// the order given by index.
-				Program.HideDataGridViewColumns(DtGrV);
+				Program.HideDataGridViewColumns(DtGrVOp);
 
 				index = 0;
 
 				//DateOp
-				Dc = DtGrV.Columns["DateOp"];
+				Dc = DtGrVOp.Columns["DateOp"];
 				Dc.Visible = true;
 				Dc.HeaderText = "Date";
 				Dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
@@ -221,7 +220,7 @@ namespace RalteNia
 				Program.UpdateDisplayIndex(Dc, index++);
 
 				//NumPiece
-				Dc = DtGrV.Columns["NumPiece"];
+				Dc = DtGrVOp.Columns["NumPiece"];
 				Dc.Visible = true;
 				Dc.HeaderText = "N° Piece";
 				Dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
@@ -230,7 +229,7 @@ namespace RalteNia
 				Program.UpdateDisplayIndex(Dc, index++);
 
 				//Libelle
-				Dc = DtGrV.Columns["Libelle"];
+				Dc = DtGrVOp.Columns["Libelle"];
 				Dc.Visible = true;
 				Dc.HeaderText = "Libelle";
 				Dc.MinimumWidth = 300;
@@ -239,7 +238,7 @@ namespace RalteNia
 				Program.UpdateDisplayIndex(Dc, index++);
 
 				//Debit
-				Dc = DtGrV.Columns["Debit"];
+				Dc = DtGrVOp.Columns["Debit"];
 				Dc.Visible = true;
 				Dc.HeaderText = "Débit";
 				Dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
@@ -249,7 +248,7 @@ namespace RalteNia
 				Program.UpdateDisplayIndex(Dc, index++);
 
 				//Credit
-				Dc = DtGrV.Columns["Credit"];
+				Dc = DtGrVOp.Columns["Credit"];
 				Dc.Visible = true;
 				Dc.HeaderText = "Crédit";
 				Dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
@@ -259,7 +258,7 @@ namespace RalteNia
 				Program.UpdateDisplayIndex(Dc, index++);
 
 				//Solde
-				Dc = DtGrV.Columns["Solde"];
+				Dc = DtGrVOp.Columns["Solde"];
 				Dc.Visible = true;
 				Dc.HeaderText = "Solde";
 				Dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
@@ -269,7 +268,7 @@ namespace RalteNia
 				Program.UpdateDisplayIndex(Dc, index++);
 
 				//TypeAnalytique
-				Dc = DtGrV.Columns["TypeAnalytique"];
+				Dc = DtGrVOp.Columns["TypeAnalytique"];
 				Dc.Visible = true;
 				Dc.HeaderText = "Type Analytique";
 				Dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
@@ -279,7 +278,7 @@ namespace RalteNia
 
 
 				//TypeAnalytique
-				Dc = DtGrV.Columns["TypeAnalytique"];
+				Dc = DtGrVOp.Columns["TypeAnalytique"];
 				Dc.Visible = true;
 				Dc.HeaderText = "Type Analy.";
 				Dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
@@ -288,7 +287,7 @@ namespace RalteNia
 				Program.UpdateDisplayIndex(Dc, index++);
 
 				//Commentaire
-				Dc = DtGrV.Columns["Commentaire"];
+				Dc = DtGrVOp.Columns["Commentaire"];
 				Dc.Visible = true;
 				Dc.HeaderText = "Commentaire";
 				Dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
@@ -299,7 +298,7 @@ namespace RalteNia
 
 
 				// Set after binding so the columns configured above are kept as they are.
-				DtGrV.AutoGenerateColumns = false;
+				DtGrVOp.AutoGenerateColumns = false;
 			}
 
 			catch (Exception e)

@@ -46,8 +46,7 @@ namespace RalteNia
 
                                         txt = "";
                                         i = 0;
-                                        string chaine = dr1d["ffpret_adh"].ToString();
-                                        foreach (Char voyelle in chaine)
+                                        foreach (Char voyelle in dr1d["ffpret_adh"].ToString())
                                         {
                                             if (Convert.ToInt16(voyelle) < 32)
                                             {
@@ -296,8 +295,7 @@ namespace RalteNia
                                             }
                                         }
                                         i = 0; txt = "";
-                                        string chaine = dr1d["ffcpm162"].ToString();
-                                        foreach (Char voyelle in chaine)
+                                        foreach (Char voyelle in dr1d["ffcpm162"].ToString())
                                         {
                                             if (Convert.ToInt16(voyelle) < 32)
                                             {
@@ -1167,8 +1165,7 @@ namespace RalteNia
                                             }
                                         }
                                         i = 0; txt = "";
-                                        chaine = dr1d["ffcpm7122"].ToString();
-                                        foreach (Char voyelle in chaine)
+                                        foreach (Char voyelle in dr1d["ffcpm7122"].ToString())
                                         {
                                             if (Convert.ToInt16(voyelle) < 32)
                                             {
@@ -2109,8 +2106,7 @@ namespace RalteNia
                                         }
 
                                         txt = ""; i = 0;
-                                        string chaine = dr1d["ffcrm112"].ToString();
-                                        foreach (Char voyelle in chaine)
+                                        foreach (Char voyelle in dr1d["ffcrm112"].ToString())
                                         {
                                             if (Convert.ToInt16(voyelle) < 32)
                                             {
@@ -3100,8 +3096,7 @@ namespace RalteNia
                                     {
                                         i = 0; txt = "";
                                         iIdAdherent = Convert.ToInt32(dr1[0]["IdAdherent"]);
-                                        string chaine = dr1d["ffcmois"].ToString();
-                                        foreach (Char voyelle in chaine)
+                                        foreach (Char voyelle in dr1d["ffcmois"].ToString())
                                         {
                                             if (Convert.ToInt16(voyelle) < 32)
                                             {

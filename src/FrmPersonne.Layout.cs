@@ -15,9 +15,6 @@ namespace RalteNia {
         /// </summary>
         private void MAJAffichage() {
             try {
-                // Receives the next member number for a new member, which is offered in TxtCode.
-                int i = 0;
-
                 switch (TypePersonne) {
                     case TypePers.Adherent:
                         this.Text = "Fiche d'un adhérent";
@@ -31,8 +28,7 @@ namespace RalteNia {
                             DrEnregistrement = DsToMAJ.Tables["Adherent"].NewRow();
                             // Runs after the row is created, so a failure in GetNextNum still
                             // leaves DrEnregistrement holding the blank row.
-                            i = Program.AccesDB.Adherent.GetNextNum();
-                            TxtCode.Text = i.ToString();
+                            TxtCode.Text = Program.AccesDB.Adherent.GetNextNum().ToString();
                         }
 
                         // Members reuse the security group for remote access, so its caption is

@@ -35,7 +35,7 @@ namespace RalteNia
                 {
                     DataRow row = ((DataRowView)DtGrVPret.CurrentRow.DataBoundItem).Row;
 
-                    var frm = new FrmRapport(FrmRapport.TypeRpt.DemandePret, Convert.ToInt32(((DataRowView)DtGrVPret.CurrentRow.DataBoundItem).Row["IdPret"]));
+                    var frm = new FrmRapport(FrmRapport.TypeRpt.DemandePret, Convert.ToInt32(row["IdPret"]));
 
                     frm.ShowDialog();
                 }

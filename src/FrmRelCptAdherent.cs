@@ -419,15 +419,14 @@ namespace RalteNia
 
 				System.Windows.Forms.DataGridViewColumn oCol;
 
-				System.Windows.Forms.DataGridView oDGrd = this.DtGrVOp;
 
-				oDGrd.DataSource = DtVOp;
+				DtGrVOp.DataSource = DtVOp;
 
-				Program.HideDataGridViewColumns(oDGrd);
-
+				Program.HideDataGridViewColumns(DtGrVOp);
 
 
-				oCol = oDGrd.Columns["DateOp"];
+
+				oCol = DtGrVOp.Columns["DateOp"];
 
 				oCol.Visible = true;
 
@@ -445,7 +444,7 @@ namespace RalteNia
 
 
 
-				oCol = oDGrd.Columns["NumPiece"];
+				oCol = DtGrVOp.Columns["NumPiece"];
 
 				oCol.Visible = true;
 
@@ -461,7 +460,7 @@ namespace RalteNia
 
 
 
-				oCol = oDGrd.Columns["Libelle"];
+				oCol = DtGrVOp.Columns["Libelle"];
 
 				oCol.Visible = true;
 
@@ -475,7 +474,7 @@ namespace RalteNia
 
 
 
-				oCol = oDGrd.Columns["Debit"];
+				oCol = DtGrVOp.Columns["Debit"];
 
 				oCol.Visible = true;
 
@@ -493,7 +492,7 @@ namespace RalteNia
 
 
 
-				oCol = oDGrd.Columns["Credit"];
+				oCol = DtGrVOp.Columns["Credit"];
 
 				oCol.Visible = true;
 
@@ -511,7 +510,7 @@ namespace RalteNia
 
 
 
-				oCol = oDGrd.Columns["Solde"];
+				oCol = DtGrVOp.Columns["Solde"];
 
 				oCol.Visible = true;
 
@@ -529,7 +528,7 @@ namespace RalteNia
 
 
 
-				oCol = oDGrd.Columns["TypeOperation"];
+				oCol = DtGrVOp.Columns["TypeOperation"];
 
 				oCol.Visible = true;
 
@@ -545,7 +544,7 @@ namespace RalteNia
 
 
 
-				oCol = oDGrd.Columns["Commentaire"];
+				oCol = DtGrVOp.Columns["Commentaire"];
 
 				oCol.Visible = true;
 
@@ -562,7 +561,7 @@ namespace RalteNia
 
 
 				// Turned off after binding, so the columns already generated from DtVOp stay.
-				oDGrd.AutoGenerateColumns = false;
+				DtGrVOp.AutoGenerateColumns = false;
 
 
 
