@@ -386,45 +386,45 @@ namespace RalteNia
 				// Because of this reset, the start-date clause always takes the plain branch
 				// below.
 				DtVOp.RowFilter = "";
-				string DateBaseDeb;
+				string DateTxt;
 
 				// Datedebut
 				if (DtPkDateDeb.Value.Day < 10)
-					DateBaseDeb = "0" + DtPkDateDeb.Value.Day.ToString();
+					DateTxt = "0" + DtPkDateDeb.Value.Day.ToString();
 				else
-					DateBaseDeb = DtPkDateDeb.Value.Day.ToString();
-				DateBaseDeb = DateBaseDeb + "/";
+					DateTxt = DtPkDateDeb.Value.Day.ToString();
+				DateTxt = DateTxt + "/";
                 if (DtPkDateDeb.Value.Month < 10)
-                    DateBaseDeb = DateBaseDeb + "0" + DtPkDateDeb.Value.Month.ToString();
+                    DateTxt = DateTxt + "0" + DtPkDateDeb.Value.Month.ToString();
                 else
-	                DateBaseDeb = DateBaseDeb + DtPkDateDeb.Value.Month.ToString();
-				DateBaseDeb = DateBaseDeb + "/" + DtPkDateDeb.Value.Year.ToString();
+	                DateTxt = DateTxt + DtPkDateDeb.Value.Month.ToString();
+				DateTxt = DateTxt + "/" + DtPkDateDeb.Value.Year.ToString();
 
 
 				if (DtVOp.RowFilter.Length > 0)	// si il y a déjà des Data dans le RowFilter
-					DtVOp.RowFilter = DtVOp.RowFilter + " And DateOp >= '" + DateBaseDeb + "'";
+					DtVOp.RowFilter = DtVOp.RowFilter + " And DateOp >= '" + DateTxt + "'";
 				else
-					DtVOp.RowFilter = "DateOp >= '" + DateBaseDeb + "'";
+					DtVOp.RowFilter = "DateOp >= '" + DateTxt + "'";
 
 				// Datefin
 				if (DtPkDateFin.Value.Day < 10)
-					DateBaseDeb = "0" + DtPkDateFin.Value.Day.ToString();
+					DateTxt = "0" + DtPkDateFin.Value.Day.ToString();
 				else
-					DateBaseDeb = DtPkDateFin.Value.Day.ToString();
-				DateBaseDeb = DateBaseDeb + "/";
+					DateTxt = DtPkDateFin.Value.Day.ToString();
+				DateTxt = DateTxt + "/";
                 if (DtPkDateFin.Value.Month < 10)
-                    DateBaseDeb = DateBaseDeb + "0" + DtPkDateFin.Value.Month.ToString();
+                    DateTxt = DateTxt + "0" + DtPkDateFin.Value.Month.ToString();
                 else
-	                DateBaseDeb = DateBaseDeb + DtPkDateFin.Value.Month.ToString();
+	                DateTxt = DateTxt + DtPkDateFin.Value.Month.ToString();
 				// The end date carries 23:59:59 so that entries timed later on the last day are
 				// still included.
-				DateBaseDeb = DateBaseDeb + "/" + DtPkDateFin.Value.Year.ToString() + " 23:59:59";
+				DateTxt = DateTxt + "/" + DtPkDateFin.Value.Year.ToString() + " 23:59:59";
 
 
 				if (DtVOp.RowFilter.Length > 0)	// si il y a déjà des Data dans le RowFilter
-					DtVOp.RowFilter = DtVOp.RowFilter + " And DateOp <= '" + DateBaseDeb + "'";
+					DtVOp.RowFilter = DtVOp.RowFilter + " And DateOp <= '" + DateTxt + "'";
 				else
-					DtVOp.RowFilter = "DateOp <= '" + DateBaseDeb + "'";
+					DtVOp.RowFilter = "DateOp <= '" + DateTxt + "'";
 
 				if (IdTypeAnalytique > 0)
 				{
@@ -462,11 +462,11 @@ namespace RalteNia
 
 				TxtTTDebit.Text = Convert.ToString(Math.Round(DebitTmp, 2));
 				TxtTTCredit.Text = Convert.ToString(Math.Round(CreditTmp, 2));
-				decimal Dc;
-				Dc = Math.Round(DebitTmp - CreditTmp, 2);
-				TxtSolde.Text = Dc.ToString();
+				decimal Solde;
+				Solde = Math.Round(DebitTmp - CreditTmp, 2);
+				TxtSolde.Text = Solde.ToString();
 				// A zero or negative balance is right-aligned and a positive one left-aligned.
-				if (Dc <= decimal.Zero)
+				if (Solde <= decimal.Zero)
 					TxtSolde.TextAlign = HorizontalAlignment.Right;
 				else
 					TxtSolde.TextAlign = HorizontalAlignment.Left;

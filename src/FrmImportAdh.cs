@@ -41,16 +41,16 @@ namespace RalteNia
                     }
 
                 }
-                FolderBrowserDialog oFdLogo = new FolderBrowserDialog();
-                oFdLogo.SelectedPath = sDirectory;
+                FolderBrowserDialog oFdDossier = new FolderBrowserDialog();
+                oFdDossier.SelectedPath = sDirectory;
 
                 // Displays the dialog
-                if (oFdLogo.ShowDialog() == DialogResult.OK)
+                if (oFdDossier.ShowDialog() == DialogResult.OK)
                 {
                     // The remembered folder is only updated when the user confirms the dialog.
                     // Cancelling leaves it unchanged and stops the import.
-                    if (Reg != null) Reg.SetValue("LastDirectoryImportXP", oFdLogo.SelectedPath);
-                    sDirectory = TxtChDAT.Text = oFdLogo.SelectedPath;
+                    if (Reg != null) Reg.SetValue("LastDirectoryImportXP", oFdDossier.SelectedPath);
+                    sDirectory = TxtChDAT.Text = oFdDossier.SelectedPath;
                     TxtChDAT.Refresh();
                 }
                 else

@@ -46,9 +46,9 @@ namespace RalteNia
 
                                         txt = "";
                                         i = 0;
-                                        foreach (Char voyelle in dr1d["ffpret_adh"].ToString())
+                                        foreach (Char c in dr1d["ffpret_adh"].ToString())
                                         {
-                                            if (Convert.ToInt16(voyelle) < 32)
+                                            if (Convert.ToInt16(c) < 32)
                                             {
                                                 if (txt.Trim().Length > 0)
                                                     switch (i)
@@ -126,7 +126,7 @@ namespace RalteNia
                                             }
                                             else
                                             {
-                                                txt += voyelle;
+                                                txt += c;
                                             }
                                         }
                                         if (drP["Numero"] != DBNull.Value)
@@ -295,9 +295,9 @@ namespace RalteNia
                                             }
                                         }
                                         i = 0; txt = "";
-                                        foreach (Char voyelle in dr1d["ffcpm162"].ToString())
+                                        foreach (Char c in dr1d["ffcpm162"].ToString())
                                         {
-                                            if (Convert.ToInt16(voyelle) < 32)
+                                            if (Convert.ToInt16(c) < 32)
                                             {
                                                 if (txt.Trim().Length > 0)
                                                 {
@@ -1138,7 +1138,7 @@ namespace RalteNia
                                             }
                                             else
                                             {
-                                                txt += voyelle;
+                                                txt += c;
                                             }
                                         }
                                         if (txt.Trim().Length > 0)
@@ -1165,9 +1165,9 @@ namespace RalteNia
                                             }
                                         }
                                         i = 0; txt = "";
-                                        foreach (Char voyelle in dr1d["ffcpm7122"].ToString())
+                                        foreach (Char c in dr1d["ffcpm7122"].ToString())
                                         {
-                                            if (Convert.ToInt16(voyelle) < 32)
+                                            if (Convert.ToInt16(c) < 32)
                                             {
                                                 if (txt.Trim().Length > 0)
                                                 {
@@ -2006,7 +2006,7 @@ namespace RalteNia
                                             }
                                             else
                                             {
-                                                txt += voyelle;
+                                                txt += c;
                                             }
                                         }
                                         if (txt.Trim().Length > 0)
@@ -2106,9 +2106,9 @@ namespace RalteNia
                                         }
 
                                         txt = ""; i = 0;
-                                        foreach (Char voyelle in dr1d["ffcrm112"].ToString())
+                                        foreach (Char c in dr1d["ffcrm112"].ToString())
                                         {
-                                            if (Convert.ToInt16(voyelle) < 32)
+                                            if (Convert.ToInt16(c) < 32)
                                             {
                                                 if (txt.Trim().Length > 0)
                                                 {
@@ -2949,7 +2949,7 @@ namespace RalteNia
                                             }
                                             else
                                             {
-                                                txt += voyelle;
+                                                txt += c;
                                             }
                                         }
                                     }
@@ -3096,9 +3096,9 @@ namespace RalteNia
                                     {
                                         i = 0; txt = "";
                                         iIdAdherent = Convert.ToInt32(dr1[0]["IdAdherent"]);
-                                        foreach (Char voyelle in dr1d["ffcmois"].ToString())
+                                        foreach (Char c in dr1d["ffcmois"].ToString())
                                         {
-                                            if (Convert.ToInt16(voyelle) < 32)
+                                            if (Convert.ToInt16(c) < 32)
                                             {
                                                 if (txt.Trim().Length > 0)
                                                 {
@@ -3938,7 +3938,7 @@ namespace RalteNia
                                             }
                                             else
                                             {
-                                                txt += voyelle;
+                                                txt += c;
                                             }
                                         }
                                     }

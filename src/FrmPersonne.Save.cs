@@ -573,12 +573,12 @@ namespace RalteNia
                         if (ExitPersonne)
                         {
                             // Supprimer la personne existante
-                            DataTable oRow = new DataTable();
-                            if (!Program.AccesDB.Personne.Fill(oRow, NumPersonneConserv, true)) { return; }
-                            if (oRow.Rows.Count > 0)
+                            DataTable DtPersonneSuppr = new DataTable();
+                            if (!Program.AccesDB.Personne.Fill(DtPersonneSuppr, NumPersonneConserv, true)) { return; }
+                            if (DtPersonneSuppr.Rows.Count > 0)
                             {
-                                oRow.Rows[0].Delete();
-                                if (!Program.AccesDB.Personne.Update(oRow)) { }
+                                DtPersonneSuppr.Rows[0].Delete();
+                                if (!Program.AccesDB.Personne.Update(DtPersonneSuppr)) { }
                             }
 
                         }

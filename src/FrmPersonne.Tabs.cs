@@ -157,15 +157,15 @@ namespace RalteNia
                 FrmPersonne ofrmPersonne = new FrmPersonne(TypePers.CotisantSup, null, DsLocal);
                 if (ofrmPersonne.ShowDialog() == DialogResult.OK)
                 {
-                    DataRow drBenef = DsLocal.Tables["CotisantSup"].NewRow();
+                    DataRow drCotisant = DsLocal.Tables["CotisantSup"].NewRow();
                     // The link row copies name, first name and display label from the nested form
                     // so the grid can show them without a lookup.
-                    if (this.IdAdherent > 0) drBenef["IdAdherent"] = this.IdAdherent;
-                    drBenef["IdCotisant"] = ofrmPersonne.IdPersonne;
-                    drBenef["Nom"] = ofrmPersonne.DrPersonne["Nom"];
-                    drBenef["Prenom"] = ofrmPersonne.DrPersonne["Prenom"];
-                    drBenef["Cotisant"] = ofrmPersonne.DrPersonne["Personne"];
-                    DsLocal.Tables["CotisantSup"].Rows.Add(drBenef);
+                    if (this.IdAdherent > 0) drCotisant["IdAdherent"] = this.IdAdherent;
+                    drCotisant["IdCotisant"] = ofrmPersonne.IdPersonne;
+                    drCotisant["Nom"] = ofrmPersonne.DrPersonne["Nom"];
+                    drCotisant["Prenom"] = ofrmPersonne.DrPersonne["Prenom"];
+                    drCotisant["Cotisant"] = ofrmPersonne.DrPersonne["Personne"];
+                    DsLocal.Tables["CotisantSup"].Rows.Add(drCotisant);
                     ModifChp = true;
                 }
             }
@@ -181,15 +181,15 @@ namespace RalteNia
             {
                 if (DtGrVCotisantSup.CurrentRow != null)
                 {
-                    DataRow drBenef = ((DataRowView)DtGrVCotisantSup.CurrentRow.DataBoundItem).Row;
-                    FrmPersonne ofrmPersonne = new FrmPersonne(TypePers.CotisantSup, drBenef, DsLocal);
+                    DataRow drCotisant = ((DataRowView)DtGrVCotisantSup.CurrentRow.DataBoundItem).Row;
+                    FrmPersonne ofrmPersonne = new FrmPersonne(TypePers.CotisantSup, drCotisant, DsLocal);
                     if (ofrmPersonne.ShowDialog() == DialogResult.OK)
                     {
-                        if (this.IdAdherent > 0) drBenef["IdAdherent"] = this.IdAdherent;
-                        drBenef["Nom"] = ofrmPersonne.DrPersonne["Nom"];
-                        drBenef["Prenom"] = ofrmPersonne.DrPersonne["Prenom"];
-                        drBenef["Cotisant"] = ofrmPersonne.DrPersonne["Personne"];
-                        drBenef.EndEdit();
+                        if (this.IdAdherent > 0) drCotisant["IdAdherent"] = this.IdAdherent;
+                        drCotisant["Nom"] = ofrmPersonne.DrPersonne["Nom"];
+                        drCotisant["Prenom"] = ofrmPersonne.DrPersonne["Prenom"];
+                        drCotisant["Cotisant"] = ofrmPersonne.DrPersonne["Personne"];
+                        drCotisant.EndEdit();
                         ModifChp = true;
                     }
                 }
@@ -464,7 +464,7 @@ namespace RalteNia
         {
             try
             {
-                DataRow drPretEnValidation = null;
+                DataRow drPretRachete = null;
                 // A loan awaiting validation (IdEtatPret = 1, per the message shown) blocks any
                 // new entry, so only one loan can be pending at a time.
                 if (this.DsLocal.Pret.Select("IdEtatPret = 1").Length != 0)
@@ -480,12 +480,12 @@ namespace RalteNia
                         if (MessageBox.Show("Cet adhérent a un prêt en cours, voulez-vous effectuer un rachat de ce prêt ?", "Ajout d'un prêt", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
                         // Only the first running loan is passed on as the one being bought back,
                         // even if Select returns several.
-                        drPretEnValidation = this.DsLocal.Pret.Select("IdEtatPret = 2")[0];
+                        drPretRachete = this.DsLocal.Pret.Select("IdEtatPret = 2")[0];
                     }
                     // The new row is only added to the table once the dialog returns OK, so
                     // cancelling leaves no detached row behind.
                     DataRow drNewPret = DsLocal.Pret.NewRow();
-                    FrmPret ofrmPret = new FrmPret(drNewPret, drPretEnValidation, null);
+                    FrmPret ofrmPret = new FrmPret(drNewPret, drPretRachete, null);
                     if (ofrmPret.ShowDialog() == DialogResult.OK)
                     {
                         // IdAdherent is only set when the member already has a positive id; on a

@@ -136,7 +136,7 @@ namespace RalteNia
             {
                 DateTime dtParEch = this.DtPkSolde.Value;
                 object oEcr = null;
-                DataRow drEch;
+                DataRow drRemb;
                 DataRow drEcr = null;
                 DataRow drFrais = null;
                 bool bOk = true;
@@ -257,18 +257,18 @@ namespace RalteNia
                                 }
 
                                 //remboursement avoir
-                                drEch = this.DsLocal.RemboursementAvoir.NewRow();
-                                drEch["IdAdherent"] = IdAdherent;
-                                drEch["IdTypeRemb"] = 4;
-                                drEch["DateRemb"] = dtParEch;
-                                drEch["AvoirAdherent"] = SoldePSP;//remboursement
+                                drRemb = this.DsLocal.RemboursementAvoir.NewRow();
+                                drRemb["IdAdherent"] = IdAdherent;
+                                drRemb["IdTypeRemb"] = 4;
+                                drRemb["DateRemb"] = dtParEch;
+                                drRemb["AvoirAdherent"] = SoldePSP;//remboursement
                                 // IdOperation is copied only when it is set, and IdFrais only when
                                 // a fee entry was created.
-                                if (drEcr["IdOperation"] != DBNull.Value) drEch["IdOperation"] = drEcr["IdOperation"];
+                                if (drEcr["IdOperation"] != DBNull.Value) drRemb["IdOperation"] = drEcr["IdOperation"];
                                 if(drFrais != null)
-                                    if (drFrais["IdOperation"] != DBNull.Value) drEch["IdFrais"] = drFrais["IdOperation"];
+                                    if (drFrais["IdOperation"] != DBNull.Value) drRemb["IdFrais"] = drFrais["IdOperation"];
 
-                                DsLocal.RemboursementAvoir.Rows.Add(drEch);
+                                DsLocal.RemboursementAvoir.Rows.Add(drRemb);
                                
                                 //soldage du pret
                                 DrPret["MntResteNet"] = 0;

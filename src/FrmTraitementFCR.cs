@@ -313,15 +313,15 @@ namespace RalteNia
         /// </summary>
         private void ExportSimul(string sPath)
         {
-                    XSSFWorkbook hssfworkbook = new XSSFWorkbook();
-                    XSSFFont XssFont = (XSSFFont)hssfworkbook.CreateFont();
+                    XSSFWorkbook xssfWorkbook = new XSSFWorkbook();
+                    XSSFFont XssFont = (XSSFFont)xssfWorkbook.CreateFont();
                     XssFont.FontHeightInPoints = 11;
                     XssFont.FontName = "Tahoma";
                     
                     // The style names split by position. HeadDt and Dat have a medium left edge
                     // for column A. Head and Data have a medium right edge. HeadC and DatC are
                     // thin on both sides. Head styles have medium top and bottom.
-                    XSSFCellStyle XssCSHeadDt = (XSSFCellStyle)hssfworkbook.CreateCellStyle();
+                    XSSFCellStyle XssCSHeadDt = (XSSFCellStyle)xssfWorkbook.CreateCellStyle();
                     XssCSHeadDt.SetFont(XssFont);
                     XssCSHeadDt.BorderLeft = BorderStyle.Medium;
                     XssCSHeadDt.BorderTop = BorderStyle.Medium;
@@ -329,7 +329,7 @@ namespace RalteNia
                     XssCSHeadDt.BorderBottom = BorderStyle.Medium;
                     XssCSHeadDt.VerticalAlignment = VerticalAlignment.Center;
                     
-                    XSSFCellStyle XssCSHead = (XSSFCellStyle)hssfworkbook.CreateCellStyle();
+                    XSSFCellStyle XssCSHead = (XSSFCellStyle)xssfWorkbook.CreateCellStyle();
                     XssCSHead.SetFont(XssFont);
                     XssCSHead.BorderLeft = BorderStyle.Thin;
                     XssCSHead.BorderTop = BorderStyle.Medium;
@@ -337,7 +337,7 @@ namespace RalteNia
                     XssCSHead.BorderBottom = BorderStyle.Medium;
                     XssCSHead.VerticalAlignment = VerticalAlignment.Center;
 
-                    XSSFCellStyle XssCSHeadC = (XSSFCellStyle)hssfworkbook.CreateCellStyle();
+                    XSSFCellStyle XssCSHeadC = (XSSFCellStyle)xssfWorkbook.CreateCellStyle();
                     XssCSHeadC.SetFont(XssFont);
                     XssCSHeadC.BorderLeft = BorderStyle.Thin;
                     XssCSHeadC.BorderTop = BorderStyle.Medium;
@@ -345,7 +345,7 @@ namespace RalteNia
                     XssCSHeadC.BorderBottom = BorderStyle.Medium;
                     XssCSHeadC.VerticalAlignment = VerticalAlignment.Center;
 
-                    XSSFCellStyle XssCSDat = (XSSFCellStyle)hssfworkbook.CreateCellStyle();
+                    XSSFCellStyle XssCSDat = (XSSFCellStyle)xssfWorkbook.CreateCellStyle();
                     XssCSDat.SetFont(XssFont);
                     XssCSDat.BorderLeft = BorderStyle.Medium;
                     XssCSDat.BorderTop = BorderStyle.Thin;
@@ -353,7 +353,7 @@ namespace RalteNia
                     XssCSDat.BorderBottom = BorderStyle.Thin;
                     XssCSDat.VerticalAlignment = VerticalAlignment.Center;
 
-                    XSSFCellStyle XssCSData = (XSSFCellStyle)hssfworkbook.CreateCellStyle();
+                    XSSFCellStyle XssCSData = (XSSFCellStyle)xssfWorkbook.CreateCellStyle();
                     XssCSData.SetFont(XssFont);
                     XssCSData.BorderLeft = BorderStyle.Thin;
                     XssCSData.BorderTop = BorderStyle.Thin;
@@ -361,7 +361,7 @@ namespace RalteNia
                     XssCSData.BorderBottom = BorderStyle.Thin;
                     XssCSData.VerticalAlignment = VerticalAlignment.Center;
                     
-                    XSSFCellStyle XssCSDatC = (XSSFCellStyle)hssfworkbook.CreateCellStyle();
+                    XSSFCellStyle XssCSDatC = (XSSFCellStyle)xssfWorkbook.CreateCellStyle();
                     XssCSDatC.SetFont(XssFont);
                     XssCSDatC.BorderLeft = BorderStyle.Thin;
                     XssCSDatC.BorderTop = BorderStyle.Thin;
@@ -369,7 +369,7 @@ namespace RalteNia
                     XssCSDatC.BorderBottom = BorderStyle.Thin;
                     XssCSDatC.VerticalAlignment = VerticalAlignment.Center;
                     
-                    ISheet sheet1 = hssfworkbook.CreateSheet("Traitement mensuel");
+                    ISheet sheet1 = xssfWorkbook.CreateSheet("Traitement mensuel");
 
                     int RIndex = 0;
                     int CIndex = 0;
@@ -461,7 +461,7 @@ namespace RalteNia
                     // FileMode.Create truncates an existing file before the workbook is written.
                     using (FileStream fs = new FileStream(sPath, FileMode.Create, FileAccess.Write))
                     {
-                        hssfworkbook.Write(fs, false);
+                        xssfWorkbook.Write(fs, false);
                     }
                 }
 
