@@ -98,18 +98,18 @@ namespace RalteNia
                                                             if (txt.Trim().Length >= 3)
                                                             {
                                                                 if (Int32.TryParse(txt, out iVal))
-                                                                    drP["IdModeReglement"] = 2;         //Chèque
+                                                                    drP["IdModeReglement"] = (int)EnumModeReglement.Cheque;         //Chèque
                                                                 else
-                                                                    drP["IdModeReglement"] = 6;         //Auto
+                                                                    drP["IdModeReglement"] = (int)EnumModeReglement.Echeance;         //Auto
                                                             }
                                                             else
-                                                                drP["IdModeReglement"] = 6;         //Auto
+                                                                drP["IdModeReglement"] = (int)EnumModeReglement.Echeance;         //Auto
                                                             break;
 
                                                         case 10:
                                                             if (txt.Trim().Length >= 3)
                                                                 if (Int32.TryParse(txt, out iVal))
-                                                                    drP["IdModeReglement"] = 2;     //Chèque
+                                                                    drP["IdModeReglement"] = (int)EnumModeReglement.Cheque;     //Chèque
                                                             break;
 
                                                         case 11:
@@ -152,7 +152,7 @@ namespace RalteNia
                                                     }
                                                     drP["Montant"] = Convert.ToDecimal(drP["MntEcheance"]) * Convert.ToDecimal(drP["NbMensualite"]);
                                                     if (drP["IdModeReglement"] == DBNull.Value)
-                                                        drP["IdModeReglement"] = 6;
+                                                        drP["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                     drP["Fonctionnement"] = Program.SocieteEnCours.Dr["PretFraisFct"];
                                                     drP["FraisAssurance"] = Program.SocieteEnCours.Dr["PretTaxeAss"];
                                                     drP["TauxInteret"] = Program.SocieteEnCours.Dr["PretTxIntNormal"];
@@ -259,9 +259,9 @@ namespace RalteNia
                                                 {
                                                     DataRow drOpAv = DsImport.Operation.NewRow();
                                                     drOpAv["IdAdherent"] = iIdAdherent;
-                                                    drOpAv["IdTypeEcriture"] = 4;
-                                                    drOpAv["IdTypeOperation"] = 1;
-                                                    drOpAv["IdModeReglement"] = 6;
+                                                    drOpAv["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                    drOpAv["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                    drOpAv["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                     drOpAv["DateOp"] = drOpAv["DateEch"] = new DateTime(iAnnee - 1, 12, 31);
                                                     drOpAv["Libelle"] = "Avoir initial PSP " + iAnnee.ToString();
                                                     drOpAv["Credit"] = decVal;
@@ -281,9 +281,9 @@ namespace RalteNia
                                                 {
                                                     DataRow drOpInt = DsImport.Operation.NewRow();
                                                     drOpInt["IdAdherent"] = iIdAdherent;
-                                                    drOpInt["IdTypeEcriture"] = 7;
-                                                    drOpInt["IdTypeOperation"] = 1;
-                                                    drOpInt["IdModeReglement"] = 6;
+                                                    drOpInt["IdTypeEcriture"] = (int)EnumAncienneOp.CrediteurInteretPrevoyance;
+                                                    drOpInt["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                    drOpInt["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                     drOpInt["DateOp"] = drOpInt["DateEch"] = new DateTime(iAnnee - 1, 12, 31);
                                                     drOpInt["Libelle"] = "Intérêt initial PSP " + iAnnee.ToString();
                                                     drOpInt["Credit"] = decVal;
@@ -311,9 +311,9 @@ namespace RalteNia
                                                                     #region Janvier
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 1, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -334,9 +334,9 @@ namespace RalteNia
                                                                     #region Janvier Régul
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 1, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Regul";
                                                                     drOp["Credit"] = iVal;
@@ -357,9 +357,9 @@ namespace RalteNia
                                                                     #region Janvier Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 1, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -380,9 +380,9 @@ namespace RalteNia
                                                                     #region Janvier Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 1, 1);
                                                                     drOp["Libelle"] = "Retenue - Regul";
                                                                     drOp["Credit"] = 0;
@@ -403,9 +403,9 @@ namespace RalteNia
                                                                     #region Janvier TP
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 11;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Regulation_TP;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 1, 1);
                                                                     drOp["Libelle"] = "Retenue - T.P";
                                                                     drOp["Credit"] = 0;
@@ -426,9 +426,9 @@ namespace RalteNia
                                                                     #region Janvier Avoir
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 1, 1);
                                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -449,9 +449,9 @@ namespace RalteNia
                                                                     #region Février
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 2, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -473,9 +473,9 @@ namespace RalteNia
                                                                     #region Février Régul
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 2, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Regul";
                                                                     drOp["Credit"] = iVal;
@@ -496,9 +496,9 @@ namespace RalteNia
                                                                     #region Février Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 2, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -519,9 +519,9 @@ namespace RalteNia
                                                                     #region Février Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 2, 1);
                                                                     drOp["Libelle"] = "Retenue - Regul";
                                                                     drOp["Credit"] = 0;
@@ -542,9 +542,9 @@ namespace RalteNia
                                                                     #region Février TP
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 11;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Regulation_TP;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 2, 1);
                                                                     drOp["Libelle"] = "Retenue - T.P";
                                                                     drOp["Credit"] = 0;
@@ -565,9 +565,9 @@ namespace RalteNia
                                                                     #region Février Avoir
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 2, 1);
                                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -587,9 +587,9 @@ namespace RalteNia
                                                                     #region Mars
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 3, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -610,9 +610,9 @@ namespace RalteNia
                                                                     #region Mars Régul
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 3, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Regul";
                                                                     drOp["Credit"] = iVal;
@@ -633,9 +633,9 @@ namespace RalteNia
                                                                     #region Mars Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 3, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -656,9 +656,9 @@ namespace RalteNia
                                                                     #region Mars Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 3, 1);
                                                                     drOp["Libelle"] = "Retenue - Regul";
                                                                     drOp["Credit"] = 0;
@@ -679,9 +679,9 @@ namespace RalteNia
                                                                     #region Mars TP
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 11;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Regulation_TP;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 3, 1);
                                                                     drOp["Libelle"] = "Retenue - T.P";
                                                                     drOp["Credit"] = 0;
@@ -702,9 +702,9 @@ namespace RalteNia
                                                                     #region Mars Avoir
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 3, 1);
                                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -725,9 +725,9 @@ namespace RalteNia
                                                                     #region Avril
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 4, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -748,9 +748,9 @@ namespace RalteNia
                                                                     #region Avril Régul
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 4, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Regul";
                                                                     drOp["Credit"] = iVal;
@@ -771,9 +771,9 @@ namespace RalteNia
                                                                     #region Avril Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 4, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -794,9 +794,9 @@ namespace RalteNia
                                                                     #region Avril Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 4, 1);
                                                                     drOp["Libelle"] = "Retenue - Regul";
                                                                     drOp["Credit"] = 0;
@@ -817,9 +817,9 @@ namespace RalteNia
                                                                     #region Avril TP
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 11;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Regulation_TP;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 4, 1);
                                                                     drOp["Libelle"] = "Retenue - T.P";
                                                                     drOp["Credit"] = 0;
@@ -840,9 +840,9 @@ namespace RalteNia
                                                                     #region Avril Avoir
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 4, 1);
                                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -863,9 +863,9 @@ namespace RalteNia
                                                                     #region Mai
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 5, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -886,9 +886,9 @@ namespace RalteNia
                                                                     #region Mai Régul
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 5, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Regul";
                                                                     drOp["Credit"] = iVal;
@@ -909,9 +909,9 @@ namespace RalteNia
                                                                     #region Mai Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 5, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -932,9 +932,9 @@ namespace RalteNia
                                                                     #region Mai Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 5, 1);
                                                                     drOp["Libelle"] = "Retenue - Regul";
                                                                     drOp["Credit"] = 0;
@@ -955,9 +955,9 @@ namespace RalteNia
                                                                     #region Mai TP
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 11;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Regulation_TP;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 5, 1);
                                                                     drOp["Libelle"] = "Retenue - T.P";
                                                                     drOp["Credit"] = 0;
@@ -978,9 +978,9 @@ namespace RalteNia
                                                                     #region Mai Avoir
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 5, 1);
                                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -1001,9 +1001,9 @@ namespace RalteNia
                                                                     #region Juin
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 6, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -1024,9 +1024,9 @@ namespace RalteNia
                                                                     #region Juin Régul
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 6, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Regul";
                                                                     drOp["Credit"] = iVal;
@@ -1047,9 +1047,9 @@ namespace RalteNia
                                                                     #region Juin Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 6, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -1070,9 +1070,9 @@ namespace RalteNia
                                                                     #region Juin Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 6, 1);
                                                                     drOp["Libelle"] = "Retenue - Regul";
                                                                     drOp["Credit"] = 0;
@@ -1093,9 +1093,9 @@ namespace RalteNia
                                                                     #region Juin TP
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 11;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Regulation_TP;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 6, 1);
                                                                     drOp["Libelle"] = "Retenue - T.P";
                                                                     drOp["Credit"] = 0;
@@ -1116,9 +1116,9 @@ namespace RalteNia
                                                                     #region Juin Avoir
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 6, 1);
                                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -1150,9 +1150,9 @@ namespace RalteNia
                                                     #region Juin Avoir
                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                    drOp["IdTypeEcriture"] = 9;
-                                                    drOp["IdTypeOperation"] = 1;
-                                                    drOp["IdModeReglement"] = 4;
+                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 6, 1);
                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                     drOp["Credit"] = 0;
@@ -1181,9 +1181,9 @@ namespace RalteNia
                                                                     #region Juillet
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 7, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -1204,9 +1204,9 @@ namespace RalteNia
                                                                     #region Juillet Régul
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 7, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Regul";
                                                                     drOp["Credit"] = iVal;
@@ -1227,9 +1227,9 @@ namespace RalteNia
                                                                     #region Juillet CHQ
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 7, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -1250,9 +1250,9 @@ namespace RalteNia
                                                                     #region Juillet Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 7, 1);
                                                                     drOp["Libelle"] = "Retenue - Regul";
                                                                     drOp["Credit"] = 0;
@@ -1273,9 +1273,9 @@ namespace RalteNia
                                                                     #region Juillet TP
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 11;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Regulation_TP;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 7, 1);
                                                                     drOp["Libelle"] = "Retenue - T.P";
                                                                     drOp["Credit"] = 0;
@@ -1296,9 +1296,9 @@ namespace RalteNia
                                                                     #region Juillet Avoir
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 7, 1);
                                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -1319,9 +1319,9 @@ namespace RalteNia
                                                                     #region Août
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 8, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -1342,9 +1342,9 @@ namespace RalteNia
                                                                     #region Août Régul
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 8, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Regul";
                                                                     drOp["Credit"] = iVal;
@@ -1365,9 +1365,9 @@ namespace RalteNia
                                                                     #region Août Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 8, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -1388,9 +1388,9 @@ namespace RalteNia
                                                                     #region Août Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 8, 1);
                                                                     drOp["Libelle"] = "Retenue - Regul";
                                                                     drOp["Credit"] = 0;
@@ -1411,9 +1411,9 @@ namespace RalteNia
                                                                     #region Août TP
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 11;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Regulation_TP;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 8, 1);
                                                                     drOp["Libelle"] = "Retenue - T.P";
                                                                     drOp["Credit"] = 0;
@@ -1434,9 +1434,9 @@ namespace RalteNia
                                                                     #region Août Avoir
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 8, 1);
                                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -1456,9 +1456,9 @@ namespace RalteNia
                                                                     #region Septembre
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 9, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -1479,9 +1479,9 @@ namespace RalteNia
                                                                     #region Septembre Régul
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 9, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Regul";
                                                                     drOp["Credit"] = iVal;
@@ -1502,9 +1502,9 @@ namespace RalteNia
                                                                     #region Septembre CHQ
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 9, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -1525,9 +1525,9 @@ namespace RalteNia
                                                                     #region Septembre Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 9, 1);
                                                                     drOp["Libelle"] = "Retenue - Regul";
                                                                     drOp["Credit"] = 0;
@@ -1548,9 +1548,9 @@ namespace RalteNia
                                                                     #region Septembre TP
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 11;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Regulation_TP;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 9, 1);
                                                                     drOp["Libelle"] = "Retenue - T.P";
                                                                     drOp["Credit"] = 0;
@@ -1571,9 +1571,9 @@ namespace RalteNia
                                                                     #region Septembre Avoir
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 9, 1);
                                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -1594,9 +1594,9 @@ namespace RalteNia
                                                                     #region Octobre
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 10, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -1617,9 +1617,9 @@ namespace RalteNia
                                                                     #region Octobre Régul
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 10, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Regul";
                                                                     drOp["Credit"] = iVal;
@@ -1640,9 +1640,9 @@ namespace RalteNia
                                                                     #region Octobre CHQ
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 10, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -1663,9 +1663,9 @@ namespace RalteNia
                                                                     #region Octobre Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 10, 1);
                                                                     drOp["Libelle"] = "Retenue - Regul";
                                                                     drOp["Credit"] = 0;
@@ -1686,9 +1686,9 @@ namespace RalteNia
                                                                     #region Octobre TP
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 11;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Regulation_TP;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 10, 1);
                                                                     drOp["Libelle"] = "Retenue - T.P";
                                                                     drOp["Credit"] = 0;
@@ -1709,9 +1709,9 @@ namespace RalteNia
                                                                     #region Octobre Avoir
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 10, 1);
                                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -1732,9 +1732,9 @@ namespace RalteNia
                                                                     #region Novembre
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 11, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -1755,9 +1755,9 @@ namespace RalteNia
                                                                     #region Novembre Régul
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 11, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Regul";
                                                                     drOp["Credit"] = iVal;
@@ -1778,9 +1778,9 @@ namespace RalteNia
                                                                     #region Novembre CHQ
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 11, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -1801,9 +1801,9 @@ namespace RalteNia
                                                                     #region Novembre Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 11, 1);
                                                                     drOp["Libelle"] = "Retenue - Regul";
                                                                     drOp["Credit"] = 0;
@@ -1824,9 +1824,9 @@ namespace RalteNia
                                                                     #region Novembre TP
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 11;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Regulation_TP;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 11, 1);
                                                                     drOp["Libelle"] = "Retenue - T.P";
                                                                     drOp["Credit"] = 0;
@@ -1847,9 +1847,9 @@ namespace RalteNia
                                                                     #region Novembre Avoir
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 11, 1);
                                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -1870,9 +1870,9 @@ namespace RalteNia
                                                                     #region Décembre
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 12, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -1893,9 +1893,9 @@ namespace RalteNia
                                                                     #region Décembre Régul
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 12, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - Regul";
                                                                     drOp["Credit"] = iVal;
@@ -1916,9 +1916,9 @@ namespace RalteNia
                                                                     #region Décembre CHQ
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 4;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 12, 1);
                                                                     drOp["Libelle"] = "Cotisation PSP - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -1939,9 +1939,9 @@ namespace RalteNia
                                                                     #region Décembre Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 10;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsp;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 12, 1);
                                                                     drOp["Libelle"] = "Retenue - Regul";
                                                                     drOp["Credit"] = 0;
@@ -1962,9 +1962,9 @@ namespace RalteNia
                                                                     #region DécembreTP
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 11;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Regulation_TP;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 12, 1);
                                                                     drOp["Libelle"] = "Retenue - T.P";
                                                                     drOp["Credit"] = 0;
@@ -1985,9 +1985,9 @@ namespace RalteNia
                                                                     #region Décembre Avoir
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 1;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 12, 1);
                                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -2018,9 +2018,9 @@ namespace RalteNia
                                                     #region Décembre Avoir
                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                    drOp["IdTypeEcriture"] = 9;
-                                                    drOp["IdTypeOperation"] = 1;
-                                                    drOp["IdModeReglement"] = 4;
+                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Prelevement;
+                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 12, 1);
                                                     drOp["Libelle"] = "Remboursement - Avoir";
                                                     drOp["Credit"] = 0;
@@ -2070,8 +2070,8 @@ namespace RalteNia
                                                     DataRow drOpAv = DsImport.Operation.NewRow();
                                                     drOpAv["IdAdherent"] = iIdAdherent;
                                                     drOpAv["IdTypeEcriture"] = 4;
-                                                    drOpAv["IdTypeOperation"] = 2;
-                                                    drOpAv["IdModeReglement"] = 6;
+                                                    drOpAv["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                    drOpAv["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                     drOpAv["DateOp"] = drOpAv["DateEch"] = new DateTime(iAnnee - 1, 12, 31);
                                                     drOpAv["Libelle"] = "Avoir initial Retraite " + iAnnee.ToString();
                                                     drOpAv["Credit"] = decVal;
@@ -2092,8 +2092,8 @@ namespace RalteNia
                                                     DataRow drOpInt = DsImport.Operation.NewRow();
                                                     drOpInt["IdAdherent"] = iIdAdherent;
                                                     drOpInt["IdTypeEcriture"] = 7;
-                                                    drOpInt["IdTypeOperation"] = 2;
-                                                    drOpInt["IdModeReglement"] = 6;
+                                                    drOpInt["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                    drOpInt["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                     drOpInt["DateOp"] = drOpInt["DateEch"] = new DateTime(iAnnee - 1, 12, 31);
                                                     drOpInt["Libelle"] = "Intérêt initial Retraite " + iAnnee.ToString();
                                                     drOpInt["Credit"] = decVal;
@@ -2122,9 +2122,9 @@ namespace RalteNia
                                                                     #region Janvier
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 1, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -2145,9 +2145,9 @@ namespace RalteNia
                                                                     #region Janvier Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 1, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -2168,9 +2168,9 @@ namespace RalteNia
                                                                     #region Janvier Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 12;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 1, 1);
                                                                     drOp["Libelle"] = "Retenue";
                                                                     drOp["Credit"] = 0;
@@ -2191,9 +2191,9 @@ namespace RalteNia
                                                                     #region Février
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 2, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -2214,9 +2214,9 @@ namespace RalteNia
                                                                     #region Février Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 2, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -2237,9 +2237,9 @@ namespace RalteNia
                                                                     #region Février Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 12;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 2, 1);
                                                                     drOp["Libelle"] = "Retenue";
                                                                     drOp["Credit"] = 0;
@@ -2260,9 +2260,9 @@ namespace RalteNia
                                                                     #region Mars
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 3, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -2283,9 +2283,9 @@ namespace RalteNia
                                                                     #region Mars Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 3, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -2306,9 +2306,9 @@ namespace RalteNia
                                                                     #region Mars Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 12;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 3, 1);
                                                                     drOp["Libelle"] = "Retenue";
                                                                     drOp["Credit"] = 0;
@@ -2329,9 +2329,9 @@ namespace RalteNia
                                                                     #region Avril
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 4, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -2352,9 +2352,9 @@ namespace RalteNia
                                                                     #region Avril Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 4, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -2375,9 +2375,9 @@ namespace RalteNia
                                                                     #region Avril Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 12;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 4, 1);
                                                                     drOp["Libelle"] = "Retenue";
                                                                     drOp["Credit"] = 0;
@@ -2398,9 +2398,9 @@ namespace RalteNia
                                                                     #region Mai
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 5, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -2421,9 +2421,9 @@ namespace RalteNia
                                                                     #region Mai Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 5, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -2444,9 +2444,9 @@ namespace RalteNia
                                                                     #region Mai Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 12;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 5, 1);
                                                                     drOp["Libelle"] = "Retenue";
                                                                     drOp["Credit"] = 0;
@@ -2467,9 +2467,9 @@ namespace RalteNia
                                                                     #region Juin
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 6, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -2490,9 +2490,9 @@ namespace RalteNia
                                                                     #region Juin Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 6, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -2513,9 +2513,9 @@ namespace RalteNia
                                                                     #region Juin Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 12;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 6, 1);
                                                                     drOp["Libelle"] = "Retenue";
                                                                     drOp["Credit"] = 0;
@@ -2536,9 +2536,9 @@ namespace RalteNia
                                                                     #region Juillet
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 7, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -2559,9 +2559,9 @@ namespace RalteNia
                                                                     #region Juillet Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 7, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -2582,9 +2582,9 @@ namespace RalteNia
                                                                     #region Juillet Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 12;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 7, 1);
                                                                     drOp["Libelle"] = "Retenue";
                                                                     drOp["Credit"] = 0;
@@ -2605,9 +2605,9 @@ namespace RalteNia
                                                                     #region Août
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 8, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -2628,9 +2628,9 @@ namespace RalteNia
                                                                     #region Août Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 8, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -2651,9 +2651,9 @@ namespace RalteNia
                                                                     #region Août Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 12;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 8, 1);
                                                                     drOp["Libelle"] = "Retenue";
                                                                     drOp["Credit"] = 0;
@@ -2674,9 +2674,9 @@ namespace RalteNia
                                                                     #region Septembre
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 9, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -2698,9 +2698,9 @@ namespace RalteNia
                                                                     #region Septembre Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 9, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -2721,9 +2721,9 @@ namespace RalteNia
                                                                     #region Septembre Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 12;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 9, 1);
                                                                     drOp["Libelle"] = "Retenue";
                                                                     drOp["Credit"] = 0;
@@ -2744,9 +2744,9 @@ namespace RalteNia
                                                                     #region Octobre
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 10, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -2767,9 +2767,9 @@ namespace RalteNia
                                                                     #region Octobre Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 10, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -2790,9 +2790,9 @@ namespace RalteNia
                                                                     #region Octobre Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 12;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 10, 1);
                                                                     drOp["Libelle"] = "Retenue";
                                                                     drOp["Credit"] = 0;
@@ -2813,9 +2813,9 @@ namespace RalteNia
                                                                     #region Novembre
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 11, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -2836,9 +2836,9 @@ namespace RalteNia
                                                                     #region Novembre Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 11, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -2859,9 +2859,9 @@ namespace RalteNia
                                                                     #region Novembre Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 12;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 11, 1);
                                                                     drOp["Libelle"] = "Retenue";
                                                                     drOp["Credit"] = 0;
@@ -2882,9 +2882,9 @@ namespace RalteNia
                                                                     #region Décembre
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 12, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -2905,9 +2905,9 @@ namespace RalteNia
                                                                     #region Décembre Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 8;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.CotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 12, 1);
                                                                     drOp["Libelle"] = "Cotisation retraite - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -2928,9 +2928,9 @@ namespace RalteNia
                                                                     #region Décembre Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 12;
-                                                                    drOp["IdTypeOperation"] = 2;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RegulCotisationPsc;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Cotisation;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 12, 1);
                                                                     drOp["Libelle"] = "Retenue";
                                                                     drOp["Credit"] = 0;
@@ -3112,9 +3112,9 @@ namespace RalteNia
                                                                     #region Janvier
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 1, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -3135,9 +3135,9 @@ namespace RalteNia
                                                                     #region Janvier Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 1, 1);
                                                                     drOp["Libelle"] = "Retenue Pret  - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -3158,9 +3158,9 @@ namespace RalteNia
                                                                     #region Janvier Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 1, 1);
                                                                     drOp["Libelle"] = "Rembourssement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -3181,9 +3181,9 @@ namespace RalteNia
                                                                     #region Février
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 2, 1);
                                                                     drOp["Libelle"] = "Retenue Pret  - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -3204,9 +3204,9 @@ namespace RalteNia
                                                                     #region Février Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 2, 1);
                                                                     drOp["Libelle"] = "Retenue Pret  - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -3227,9 +3227,9 @@ namespace RalteNia
                                                                     #region Février Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 2, 1);
                                                                     drOp["Libelle"] = "Rembourssement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -3250,9 +3250,9 @@ namespace RalteNia
                                                                     #region Mars
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 3, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -3273,9 +3273,9 @@ namespace RalteNia
                                                                     #region Mars Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 3, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -3296,9 +3296,9 @@ namespace RalteNia
                                                                     #region Mars Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 3, 1);
                                                                     drOp["Libelle"] = "Rembourssement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -3319,9 +3319,9 @@ namespace RalteNia
                                                                     #region Avril
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 4, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -3342,9 +3342,9 @@ namespace RalteNia
                                                                     #region Avril Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 4, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -3365,9 +3365,9 @@ namespace RalteNia
                                                                     #region Avril Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 4, 1);
                                                                     drOp["Libelle"] = "Rembourssement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -3388,9 +3388,9 @@ namespace RalteNia
                                                                     #region Mai
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 5, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -3411,9 +3411,9 @@ namespace RalteNia
                                                                     #region Mai Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 5, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -3434,9 +3434,9 @@ namespace RalteNia
                                                                     #region Mai Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 5, 1);
                                                                     drOp["Libelle"] = "Rembourssement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -3457,9 +3457,9 @@ namespace RalteNia
                                                                     #region Juin
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 6, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -3480,9 +3480,9 @@ namespace RalteNia
                                                                     #region Juin Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 6, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -3503,9 +3503,9 @@ namespace RalteNia
                                                                     #region Juin Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 6, 1);
                                                                     drOp["Libelle"] = "Rembourssement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -3526,9 +3526,9 @@ namespace RalteNia
                                                                     #region Juillet
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 7, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -3549,9 +3549,9 @@ namespace RalteNia
                                                                     #region Juillet Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 7, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -3572,9 +3572,9 @@ namespace RalteNia
                                                                     #region Juillet Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 7, 1);
                                                                     drOp["Libelle"] = "Rembourssement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -3595,9 +3595,9 @@ namespace RalteNia
                                                                     #region Août
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 8, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -3618,9 +3618,9 @@ namespace RalteNia
                                                                     #region Août Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 8, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -3641,9 +3641,9 @@ namespace RalteNia
                                                                     #region Août Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 8, 1);
                                                                     drOp["Libelle"] = "Rembourssement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -3664,9 +3664,9 @@ namespace RalteNia
                                                                     #region Septembre
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 9, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -3687,9 +3687,9 @@ namespace RalteNia
                                                                     #region Septembre Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 9, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -3710,9 +3710,9 @@ namespace RalteNia
                                                                     #region Septembre Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 9, 1);
                                                                     drOp["Libelle"] = "Rembourssement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -3733,9 +3733,9 @@ namespace RalteNia
                                                                     #region Octobre
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 10, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -3756,9 +3756,9 @@ namespace RalteNia
                                                                     #region Octobre Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 10, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -3779,9 +3779,9 @@ namespace RalteNia
                                                                     #region Octobre Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 10, 1);
                                                                     drOp["Libelle"] = "Rembourssement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -3802,9 +3802,9 @@ namespace RalteNia
                                                                     #region Novembre
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 11, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -3825,9 +3825,9 @@ namespace RalteNia
                                                                     #region Novembre Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 11, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -3848,9 +3848,9 @@ namespace RalteNia
                                                                     #region Novembre Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 11, 1);
                                                                     drOp["Libelle"] = "Rembourssement - Avoir";
                                                                     drOp["Credit"] = 0;
@@ -3871,9 +3871,9 @@ namespace RalteNia
                                                                     #region Décembre
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 6;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Echeance;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 12, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - Auto";
                                                                     drOp["Credit"] = iVal;
@@ -3894,9 +3894,9 @@ namespace RalteNia
                                                                     #region Décembre Chèque
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 6;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 2;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.RetenuesPretAuto;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Cheque;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 12, 1);
                                                                     drOp["Libelle"] = "Retenue Pret - CHQ";
                                                                     drOp["Credit"] = iVal;
@@ -3917,9 +3917,9 @@ namespace RalteNia
                                                                     #region Décembre Remb
                                                                     DataRow drOp = DsImport.Operation.NewRow();
                                                                     drOp["IdAdherent"] = iIdAdherent;
-                                                                    drOp["IdTypeEcriture"] = 9;
-                                                                    drOp["IdTypeOperation"] = 3;
-                                                                    drOp["IdModeReglement"] = 4;
+                                                                    drOp["IdTypeEcriture"] = (int)EnumAncienneOp.Remboursement_Avoir;
+                                                                    drOp["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
+                                                                    drOp["IdModeReglement"] = (int)EnumModeReglement.Virement;
                                                                     drOp["DateOp"] = drOp["DateEch"] = new DateTime(iAnnee, 12, 1);
                                                                     drOp["Libelle"] = "Rembourssement - Avoir";
                                                                     drOp["Credit"] = 0;

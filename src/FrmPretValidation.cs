@@ -87,8 +87,8 @@ namespace RalteNia
             drOpBq["DateOp"] = drOpBq["DateEch"] = DateValid;
             drOpBq["NumPiece"] = TxtNumPiece.Text;
             drOpBq["IdTypeEcriture"] = 3;   // Règlement
-            drOpBq["IdModeReglement"] = 2;  // Chèque
-            drOpBq["IdTypeOperation"] = 3;  // Prêt
+            drOpBq["IdModeReglement"] = (int)EnumModeReglement.Cheque;
+            drOpBq["IdTypeOperation"] = (int)EnumTypeOperation.Pret;
             drOpBq["Libelle"] = "Prêt " + DrPret["Numero"].ToString() + " " + DrAdherent["Adherent"].ToString();
             drOpBq["Debit"] = Montant - MntRachat;
             drOpBq["Credit"] = 0;
