@@ -428,7 +428,7 @@ namespace RalteNia
                                     {
                                         if (oOperation["IdOpBQ"] != DBNull.Value)
                                         {
-                                            foreach (DataRow oRowRemb in DsLocal.RemboursementAvoir.Rows)
+                                            foreach (DataRow oRowRemb in oOperation.GetChildRows("OpBQ_RembAv"))
                                             {
                                                 if (oRowRemb.RowState != DataRowState.Deleted)
                                                 {
