@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Transactions;
 using System.Windows.Forms;
 using EasiTraitementChaine;
 using EasiGestionErreur;
@@ -517,19 +518,24 @@ namespace RalteNia
                 }
                 // The member and fee entries are saved first, then the bank entry, so their
                 // generated ids can be linked into the refund row. Each failed save returns at
-                // once and the later steps do not run.
-                if (!Program.AccesDB.Operation.Update(DsLocal.Operation)) return;
-                if (!Program.AccesDB.OperationBanque.Update(DsLocal.OperationBanque)) return;
+                // once: the later steps do not run, the saves before it are undone and this
+                // attempt's rows are dropped, so that a new try writes them once.
+                using (TransactionScope Scope = new TransactionScope())
+                {
+                    if (!Program.AccesDB.Operation.Update(DsLocal.Operation)) { DsLocal.RejectChanges(); return; }
+                    if (!Program.AccesDB.OperationBanque.Update(DsLocal.OperationBanque)) { DsLocal.RejectChanges(); return; }
 
-                // The ids are read after the saves. If no id came back, the link is left empty
-                // instead of storing DBNull.
-                if (NewOperation["IdOperation"] != DBNull.Value) NewRemboursement["IdOperation"] = NewOperation["IdOperation"];
-                if (NewOperationFrais != null) if (NewOperationFrais["IdOperation"] != DBNull.Value) NewRemboursement["IdFrais"] = NewOperationFrais["IdOperation"];
-                if (NewOperationBanque != null) if (NewOperationBanque["IdOpBQ"] != DBNull.Value) NewRemboursement["IdOpBQ"] = NewOperationBanque["IdOpBQ"];
-                // The refund row is added only once its links are set, and it is saved after the
-                // operations it points to.
-                DsLocal.RemboursementAvoir.Rows.Add(NewRemboursement);
-                if (!Program.AccesDB.RembAvoir.Update(DsLocal.RemboursementAvoir)) return;
+                    // The ids are read after the saves. If no id came back, the link is left empty
+                    // instead of storing DBNull.
+                    if (NewOperation["IdOperation"] != DBNull.Value) NewRemboursement["IdOperation"] = NewOperation["IdOperation"];
+                    if (NewOperationFrais != null) if (NewOperationFrais["IdOperation"] != DBNull.Value) NewRemboursement["IdFrais"] = NewOperationFrais["IdOperation"];
+                    if (NewOperationBanque != null) if (NewOperationBanque["IdOpBQ"] != DBNull.Value) NewRemboursement["IdOpBQ"] = NewOperationBanque["IdOpBQ"];
+                    // The refund row is added only once its links are set, and it is saved after the
+                    // operations it points to.
+                    DsLocal.RemboursementAvoir.Rows.Add(NewRemboursement);
+                    if (!Program.AccesDB.RembAvoir.Update(DsLocal.RemboursementAvoir)) { DsLocal.RejectChanges(); return; }
+                    Scope.Complete();
+                }
 
                 // The number is advanced only after the refund is saved. Reloading the company
                 // lets the next form pick up the new number in the constructor.

@@ -246,6 +246,36 @@ namespace RalteNia.Tests
         }
 
         [Fact]
+        public void RefundWhoseLastSaveFailsLeavesNoEntry()
+        {
+            int Id = Membre();
+            Ecriture(Id, 1, 4, 0m, 30000m, new DateTime(2025, 1, 10));
+            DataTable Compte = new PrevSPDS().CompteBancaire;
+            Compte.Rows.Add(Compte.NewRow());
+            Compte.Rows[0]["IdPersonne"] = Program.SocieteEnCours.IdPersonne;
+            Compte.Rows[0]["Banque"] = "Banque " + Nom;
+            Assert.True(Program.AccesDB.CompteBancaire.Update(Compte));
+            FrmRembAvoir f = new FrmRembAvoir();
+            Ctl<DateTimePicker>(f, "DtPkRemb").Value = new DateTime(2025, 6, 10);
+            Call(f, "AffAdherent", Id);
+            Ctl<TextBox>(f, "TxtMnt").Text = "20000";
+            Ctl<ComboBox>(f, "CbCompteBanque").SelectedIndex = 0;
+            // The member is deleted elsewhere meanwhile: the entries save, the refund row that points to him does not.
+            DataTable Adh = new PrevSPDS().Adherent;
+            Assert.True(Program.AccesDB.Adherent.Fill(Adh, Id, true));
+            Adh.Rows[0].Delete();
+            Program.AccesDB.Adherent.Update(Adh);
+            Click(f, "BtnValid_Click");
+
+            DataTable Op = new PrevSPDS().Operation;
+            Assert.True(Program.AccesDB.Operation.Fill(Op, Id, 0, 0, true));
+            Assert.Single(Op.Rows);
+            DataTable Bq = new PrevSPDS().OperationBanque;
+            Assert.True(Program.AccesDB.OperationBanque.Fill(Bq, 0, 0, true));
+            Assert.Empty(Bq.Select("Libelle Like '*" + Nom + "'"));
+        }
+
+        [Fact]
         public void PspBookShowsTheYearsTotalsAndItsMonths()
         {
             FrmCahierPSP f = new FrmCahierPSP();
