@@ -112,11 +112,11 @@ namespace RalteNia
                     TsPbBarFic.Maximum = TBOpOld.Length;
                     foreach (DataRow _Dr in TBOpOld)
                     {
-                        // The loose match needs the same type, debit and credit and only current rows
-                        // not yet linked. The date test below then only asks for the same year and
+                        // The loose match needs the same type, debit and credit and only dated current
+                        // rows not yet linked. The date test below then only asks for the same year and
                         // month, so an operation whose label or day changed between the two bases
                         // can still be paired.
-                        DataRow[] TB = DsLocal.Operation.Select("IdTypeOperation = " + _Dr["IdTypeOperation"] + " And IdOp_Find Is Null" +
+                        DataRow[] TB = DsLocal.Operation.Select("IdTypeOperation = " + _Dr["IdTypeOperation"] + " And IdOp_Find Is Null And DateOp Is Not Null" +
                             " And Debit = " + _Dr["Debit"].ToString().Replace(",", ".") +
                             " And Credit = " + _Dr["Credit"].ToString().Replace(",", "."));
                         foreach (PrevSPDS.OperationRow _Dr2 in TB)
@@ -483,6 +483,10 @@ namespace RalteNia
                     // removed from the current base.
                     if (!Program.AccesDB.Operation.Update(DT))
                         return;
+                    // Clearing Sel after the save keeps a second apply from adding the same
+                    // entries again.
+                    foreach (DataRow _Dr in DsImport.Operation.Select("Sel = 1"))
+                        _Dr["Sel"] = 0;
 
                     foreach (DataRow _Dr in DsLocal.Operation.Select("Sel = 1"))
                     {

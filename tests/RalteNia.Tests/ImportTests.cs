@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Npgsql;
 using Xunit;
 
 namespace RalteNia.Tests
@@ -151,6 +152,100 @@ namespace RalteNia.Tests
             Call(Frm, "MAJTotal");
             Assert.Equal(700m.ToString("C"), ((TextBox)Field(Frm, "TxtCreditPSPOld")).Text);
             Assert.Equal(100m.ToString("C"), ((TextBox)Field(Frm, "TxtCreditPSPNew")).Text);
+        }
+
+        /// <summary>Answers the dialogs the form opens next (folder, confirmations, messages) with OK or Yes.</summary>
+        static System.Windows.Forms.Timer Repondre(System.Collections.Generic.List<string> Vus)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    foreach (Button b in Boutons(f).Where(b => b.Text == "OK" || b.Text == "Yes").Take(1))
+                    {
+                        Vus.Add(f.GetType().Name);
+                        b.PerformClick();
+                    }
+            };
+            t.Start();
+            return t;
+        }
+
+        static System.Collections.Generic.IEnumerable<Button> Boutons(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => x is Button ? new[] { (Button)x } : Boutons(x));
+        }
+
+        static void Attendre(System.Collections.Generic.List<string> Vus, int Nb)
+        {
+            for (DateTime Fin = DateTime.Now.AddSeconds(20); Vus.Count < Nb && DateTime.Now < Fin; ) Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Job 1 through its buttons: the old folder chosen, the comparison (an entry of the current base with no date
+        /// is left unlinked), then the corrections: the chosen old entry added and the chosen current one deleted. When
+        /// the deletion fails, the additions already saved are not made again by the next try.
+        /// </summary>
+        [Fact]
+        public void ImportAdh_ComparaisonEtCorrections()
+        {
+            PrevSPDS Ds = new PrevSPDS();
+            string Mat = Code();
+            int Id = Adherent(Ds, Mat, null);
+            Ecriture(Ds, Id, "Cotisation PSP - Auto", 100m, new DateTime(2019, 1, 1));
+            Ecriture(Ds, Id, "Versement", 100m, new DateTime(2019, 1, 1));
+            Ds.Operation.Rows[1]["DateOp"] = Ds.Operation.Rows[1]["DateEch"] = DBNull.Value;
+            Assert.True(Program.AccesDB.Operation.Update(Ds.Operation));
+
+            string Dir = Dossier("2019");
+            Fichier(Dir, "FCAHPR.DAT", L("fcpmat", "fcpnom", "fcppren1", "fcpav31", "fcpint31", "ffcpm162", "ffcpm7122"),
+                L("0" + Mat, "IMPORT", Mat, "", "", Multi(100), Multi(100)));
+            Fichier(Dir, "FCAHRE.DAT", L("fcrmat", "fcrav31", "fcrint31", "ffcrm112"));
+            Fichier(Dir, "FCAHPRET.DAT", L("fccnum", "ffcmois"));
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\EMS\PSP\LastDirectoryImportXP").SetValue("LastDirectoryImportXP", Dir);
+
+            FrmImportAdh Frm = new FrmImportAdh(Id, Mat);
+            var Vus = new System.Collections.Generic.List<string>();
+            DataTable Lu = new PrevSPDS().Operation;
+            using (Repondre(Vus))
+            {
+                Call(Frm, "BtnImport_Click", null, EventArgs.Empty);
+                Attendre(Vus, 2);
+                Assert.Equal(2, Vus.Count);
+                DataTable Old = ((PrevSPDS)Field(Frm, "DsImport")).Operation, New = ((PrevSPDS)Field(Frm, "DsLocal")).Operation;
+                Assert.Equal("01/01/2019 lié|01/07/2019 ", string.Join("|", Old.Rows.Cast<DataRow>().Select(r => string.Format("{0:dd/MM/yyyy} {1}", r["DateOp"], r["IdOp_Find"] == DBNull.Value ? "" : "lié"))));
+                Assert.Single(New.Select("IdOp_Find Is Null And Libelle = 'Versement'"));
+
+                Old.Rows[1]["Sel"] = 1;
+                New.Select("Libelle = 'Versement'")[0]["Sel"] = 1;
+                Sql("ALTER FUNCTION Ps_DelOperation(integer, integer) RENAME TO Ps_DelOperation_Hors");
+                try { Call(Frm, "BtnInt_Click", null, EventArgs.Empty); }
+                finally { Sql("ALTER FUNCTION Ps_DelOperation_Hors(integer, integer) RENAME TO Ps_DelOperation"); }
+                Assert.True(Program.AccesDB.Operation.Fill(Lu, Id, 0, 0, true));
+                Assert.Equal(3, Lu.Rows.Count);
+
+                Call(Frm, "BtnInt_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(DialogResult.OK, Frm.DialogResult);
+            Assert.True(Program.AccesDB.Operation.Fill(Lu, Id, 0, 0, true));
+            Assert.Equal("01/01/2019 100|01/07/2019 100", string.Join("|", Lu.Rows.Cast<DataRow>().Select(r => string.Format("{0:dd/MM/yyyy} {1:0}", r["DateOp"], r["Credit"]))));
+        }
+
+        static void Sql(string Texte)
+        {
+            NpgsqlConnectionStringBuilder Cs = new NpgsqlConnectionStringBuilder
+            {
+                Host = "localhost",
+                Database = Environment.GetEnvironmentVariable("RALTE_TEST_DB") ?? "ralte_test",
+                Username = Environment.GetEnvironmentVariable("PGUSER"),
+                Password = Environment.GetEnvironmentVariable("PGPASSWORD")
+            };
+            using (NpgsqlConnection Cn = new NpgsqlConnection(Cs.ConnectionString))
+            using (NpgsqlCommand Cmd = new NpgsqlCommand(Texte, Cn))
+            {
+                Cn.Open();
+                Cmd.ExecuteNonQuery();
+            }
         }
 
         /// <summary>
