@@ -65,8 +65,9 @@ namespace RalteNia
                     sMatricule = TxtMatricule.Text;
 
                 // Matching only runs when the import succeeds, but the totals and colours below
-                // are refreshed in both cases.
-                if (await ImportOldFile(sDirectory))
+                // are refreshed in both cases; success is reported only for an import.
+                bool bImport = await ImportOldFile(sDirectory);
+                if (bImport)
                 {
                     LblFicEnCours.Text = "Comparaison des deux bases - 1/2";
 
@@ -143,7 +144,7 @@ namespace RalteNia
                 LblFicEnCours.Text = "";
                 TsPbBarFic.Value = 0;
 
-                MessageBox.Show("Opération terminé avec succès");
+                if (bImport) MessageBox.Show("Opération terminé avec succès");
 
             }
             catch (Exception Ex)

@@ -350,7 +350,8 @@ namespace RalteNia.Tests
 
         /// <summary>
         /// The checks: a missing old file is not loaded (RecupInfo, below the form's message), a folder that is not
-        /// a year stops the import before any file, and the old-number picker starts on the member's name.
+        /// a year stops the import before any file and the button reports no success, and the old-number picker
+        /// starts on the member's name.
         /// </summary>
         [Fact]
         public void Import_Controles()
@@ -364,6 +365,10 @@ namespace RalteNia.Tests
             Fichier(Autre, "FCAHPR.DAT", L("fcpmat", "fcpnom", "fcppren1", "fcpav31", "fcpint31", "ffcpm162", "ffcpm7122"), L("012345", "A", "B", "5", "", "", ""));
             Assert.False(Wait<bool>(Call(Frm, "ImportOldFile", Autre)));
             Assert.Equal(0, ((PrevSPDS)Field(Frm, "DsImport")).Operation.Rows.Count);
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\EMS\PSP\LastDirectoryImportXP").SetValue("LastDirectoryImportXP", Autre);
+            var Vus = new System.Collections.Generic.List<string>();
+            using (Repondre(Vus)) Call(Frm, "BtnImport_Click", null, EventArgs.Empty);
+            Assert.Single(Vus);
 
             DataTable Mat = new DataTable();
             Mat.Columns.Add("Code"); Mat.Columns.Add("Nom"); Mat.Columns.Add("Prenom"); Mat.Columns.Add("IdAdherent", typeof(int));
