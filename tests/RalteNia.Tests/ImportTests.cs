@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Npgsql;
 using Xunit;
 
 namespace RalteNia.Tests
@@ -218,9 +217,9 @@ namespace RalteNia.Tests
 
                 Old.Rows[1]["Sel"] = 1;
                 New.Select("Libelle = 'Versement'")[0]["Sel"] = 1;
-                Sql("ALTER FUNCTION Ps_DelOperation(integer, integer) RENAME TO Ps_DelOperation_Hors");
+                ProceduresPersonnesTests.Sql("ALTER FUNCTION Ps_DelOperation(integer, integer) RENAME TO Ps_DelOperation_Hors", 0);
                 try { Call(Frm, "BtnInt_Click", null, EventArgs.Empty); }
-                finally { Sql("ALTER FUNCTION Ps_DelOperation_Hors(integer, integer) RENAME TO Ps_DelOperation"); }
+                finally { ProceduresPersonnesTests.Sql("ALTER FUNCTION Ps_DelOperation_Hors(integer, integer) RENAME TO Ps_DelOperation", 0); }
                 Assert.True(Program.AccesDB.Operation.Fill(Lu, Id, 0, 0, true));
                 Assert.Equal(3, Lu.Rows.Count);
 
@@ -229,23 +228,6 @@ namespace RalteNia.Tests
             Assert.Equal(DialogResult.OK, Frm.DialogResult);
             Assert.True(Program.AccesDB.Operation.Fill(Lu, Id, 0, 0, true));
             Assert.Equal("01/01/2019 100|01/07/2019 100", string.Join("|", Lu.Rows.Cast<DataRow>().Select(r => string.Format("{0:dd/MM/yyyy} {1:0}", r["DateOp"], r["Credit"]))));
-        }
-
-        static void Sql(string Texte)
-        {
-            NpgsqlConnectionStringBuilder Cs = new NpgsqlConnectionStringBuilder
-            {
-                Host = "localhost",
-                Database = Environment.GetEnvironmentVariable("RALTE_TEST_DB") ?? "ralte_test",
-                Username = Environment.GetEnvironmentVariable("PGUSER"),
-                Password = Environment.GetEnvironmentVariable("PGPASSWORD")
-            };
-            using (NpgsqlConnection Cn = new NpgsqlConnection(Cs.ConnectionString))
-            using (NpgsqlCommand Cmd = new NpgsqlCommand(Texte, Cn))
-            {
-                Cn.Open();
-                Cmd.ExecuteNonQuery();
-            }
         }
 
         /// <summary>

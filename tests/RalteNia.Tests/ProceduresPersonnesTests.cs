@@ -33,8 +33,9 @@ namespace RalteNia.Tests
             return (T)Activator.CreateInstance(typeof(T), Connexion);
         }
 
-        // Set-up rows no data class writes (a postal code, a ledger entry); the parameter goes as text.
-        private static object Sql(string Texte, object Valeur)
+        // Set-up rows no data class writes (a postal code, a ledger entry), and the imports' failing save; the
+        // parameter goes as text.
+        internal static object Sql(string Texte, object Valeur)
         {
             DbCommand Cmd = Connexion.CreateCommand();
             Cmd.CommandText = Texte;
